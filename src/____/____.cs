@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using eem.Properties;
-using EEMClass;
 
 namespace zentedor.功能窗体
 {
@@ -57,13 +55,6 @@ namespace zentedor.功能窗体
         private Button button竞争对手台账;
         private Button button数据表设置;
         private Button button_树视图_财务表;
-
-        public 系统设置()
-        {
-            // The control fields above are only ready after this call, so nothing may use them
-            // before it.
-            this.InitializeComponent();
-        }
 
         /// <summary>
         /// These three start null because the constructor never sets them, so any reader must allow

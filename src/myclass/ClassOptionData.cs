@@ -23,7 +23,7 @@ namespace zentedor.myclass
         [DllImport("kernel32")]
         private static extern int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
 
-        private string ConStr = "Server=203.0.113.10;User Id=eem;PORT=9002; Password=YOUR_PASSWORD_HERE;Persist Security Info=True;Database=eem;Allow User Variables = True;Charset=utf8mb4;Connect Timeout=30;Default Command Timeout=0";
+        public string ConStr = System.Configuration.ConfigurationManager.ConnectionStrings["eem"]?.ConnectionString ?? "Server=203.0.113.10;User Id=eem;PORT=9002; Password=YOUR_PASSWORD_HERE;Persist Security Info=True;Database=eem;Allow User Variables = True;Charset=utf8mb4;Connect Timeout=30;Default Command Timeout=0";
         public ClassOptionData()
         {
         }

@@ -7,9 +7,8 @@ using MySql.Data.MySqlClient;
 namespace zentedor.myclass
 {
     //此处存储类用于各种功能
-    public class basicclass
+    public partial class basicclass
     {
-        public ClassOptionData OptionData;
         /// <summary>        /// 利润表分页查询明细        /// </summary>
         /// <param name="yuefen_chaxun">查询月份</param>
         /// <returns></returns>

@@ -19,7 +19,6 @@ namespace zentedor.myclass//声明命名空间
 {
     public partial class basicclass
     {
-        public ClassOptionData OptionData;//声明类型
 
         /// <summary>
         /// 年月结算
@@ -186,7 +185,7 @@ namespace zentedor.myclass//声明命名空间
                 }
             }
 
-            DataTable dt_lirun3 = Form1.jichulei.baobiaoxianshi("费用管理配置表");
+            DataTable dt_lirun3 = Form1.jichulei.baobiaoxianshi("费用管理配置表", "");
 
             for (int j = 0; j < dt_lirun3.Rows.Count; j++)
             {

@@ -8,7 +8,6 @@ using System.Management;
 using MySql.Data.MySqlClient;
 
 
-using zentedor.basic;
 
 
 namespace zentedor.myclass

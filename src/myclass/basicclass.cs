@@ -747,5 +747,228 @@ namespace zentedor.myclass
         }
         #endregion
 
+        #region 常用函数
+        /// <summary>
+        /// 字符串转为数值，空值或不是数值时为0
+        /// </summary>
+        public double string_to_double(string str)
+        {
+            double shuzhi = 0;
+            if (double.TryParse(str, out shuzhi))
+            {
+                return shuzhi;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 当前日期，格式yyyy年MM月dd日
+        /// </summary>
+        public string thisdate()
+        {
+            return DateTime.Now.ToString("yyyy年MM月dd日");
+        }
+
+        /// <summary>
+        /// 当前时间，格式HH时mm分
+        /// </summary>
+        public string thistime()
+        {
+            return DateTime.Now.ToString("HH时mm分");
+        }
+
+        /// <summary>
+        /// 当前日期和时间，格式yyyy年MM月dd日HH时mm分，与时间选择器的格式相同
+        /// </summary>
+        public string this_datetime()
+        {
+            return thisdate() + thistime();
+        }
+
+        /// <summary>
+        /// 小程序数据库执行SQL，lianjie是连接字符串（Form1.lianjiexinxi）
+        /// </summary>
+        public bool ExSQL_weixin(string SQLString, string lianjie)
+        {
+            using (MySqlConnection cn = new MySqlConnection(lianjie))
+            {
+                using (MySqlCommand cmd = new MySqlCommand(SQLString, cn))
+                {
+                    try
+                    {
+                        cn.Open();
+                        cmd.ExecuteNonQuery();
+                        return true;
+                    }
+                    catch (Exception e)
+                    {
+                        cn.Close();
+                        MessageBox.Show("远程连接失败，烦请与管理员联系！！！!");
+                        return false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 小程序数据库查询，返回DataSet，lianjie是连接字符串（Form1.lianjiexinxi）
+        /// </summary>
+        public DataSet ExSQLDataSet_weixin(string SQL, string tablename, string lianjie)
+        {
+            DataSet ds = new DataSet();
+            using (MySqlConnection MSQLcn = new MySqlConnection(lianjie))
+            {
+                MSQLcn.Open();
+                MySqlDataAdapter adp = new MySqlDataAdapter(SQL, MSQLcn);
+                adp.Fill(ds, tablename);
+            }
+            return ds;
+        }
+
+        /// <summary>
+        /// 工作记录文本处理：字段内容是“文本\r\n^签名（时间）”，检查字段是“检查内容★工作前安全分析”。
+        /// moshi=0取第一个“^”或“★”前面的文本，moshi=1取“★”后面的文本（没有“★”时为空）
+        /// </summary>
+        public string wenbenchuli(string wenben, int moshi)
+        {
+            if (moshi == 0)
+            {
+                int weizhi = wenben.IndexOfAny(new char[] { '^', '★' });
+                if (weizhi < 0)
+                {
+                    return wenben;
+                }
+                return wenben.Substring(0, weizhi);
+            }
+            int xingweizhi = wenben.IndexOf('★');
+            if (xingweizhi < 0)
+            {
+                return "";
+            }
+            return wenben.Substring(xingweizhi + 1);
+        }
+
+        /// <summary>
+        /// 按Tag找已打开的窗体，没有时返回null
+        /// </summary>
+        public Form FindForm(string biaoqian)
+        {
+            foreach (Form chuangti in System.Windows.Forms.Application.OpenForms)
+            {
+                if (chuangti.Tag != null && chuangti.Tag.ToString() == biaoqian)
+                {
+                    return chuangti;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 是否整数
+        /// </summary>
+        public bool isINT(string str)
+        {
+            int shuzhi;
+            return int.TryParse(str, out shuzhi);
+        }
+
+        /// <summary>
+        /// 检查字符串是否整数（excel表设置的列数、列号）
+        /// </summary>
+        public bool checkstrint(string str)
+        {
+            int shuzhi;
+            return int.TryParse(str, out shuzhi);
+        }
+
+        /// <summary>
+        /// 是否数值
+        /// </summary>
+        public bool isNumberic(string str)
+        {
+            double shuzhi;
+            return double.TryParse(str, out shuzhi);
+        }
+
+        /// <summary>
+        /// 公式计算，如“((1 + 2) * 3 + 6) / 5”得3
+        /// </summary>
+        public object Calculate(string gongshi)
+        {
+            return new System.Data.DataTable().Compute(gongshi, "");
+        }
+
+        /// <summary>
+        /// 密码MD5加密，每个字节转为十六进制大写（不补0），空密码为D41D8CD98F0B24E980998ECF8427E
+        /// </summary>
+        public string jiami_m5(string mima)
+        {
+            byte[] jieguo = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(mima));
+            string miwen = "";
+            for (int i = 0; i < jieguo.Length; i++)
+            {
+                miwen = miwen + jieguo[i].ToString("X");
+            }
+            return miwen;
+        }
+
+        /// <summary>
+        /// 数据表设置：按基础表excel设置里该报表的设置，建立“表”+车间编码+“报表汇总”，并补足表列数个数据列（列0、列1……）
+        /// </summary>
+        /// <param name="baobiaomingcheng">报表名称</param>
+        public void baobiao_shezhi(string baobiaomingcheng)
+        {
+            System.Data.DataTable dtshezhi = new System.Data.DataTable();
+            MySqlDataAdapter adp = OptionData.Get_Adapter("select * from 基础表excel设置 where 表名称 = @baobiaomingcheng order by sheetid");
+            adp.SelectCommand.Parameters.AddWithValue("@baobiaomingcheng", baobiaomingcheng);
+            adp.Fill(dtshezhi);
+            adp.SelectCommand.Connection.Close();
+            if (dtshezhi.Rows.Count == 0)
+            {
+                MessageBox.Show("没有找到“" + baobiaomingcheng + "”的报表设置，烦请检查！");
+                return;
+            }
+            for (int i = 0; i < dtshezhi.Rows.Count; i++)
+            {
+                //报表汇总表前6列是固定列，数据从第7列（列0）开始；表设置用★分割，第3项是表列数
+                string shujubiao = "表" + dtshezhi.Rows[i]["车间编码"].ToString() + "报表汇总";
+                创建新表(shujubiao, "");
+                string[] biaoshezhi = dtshezhi.Rows[i]["表设置"].ToString().Split('★');
+                System.Data.DataTable dtbiao = OptionData.ExSQLDataSet("select * from `" + shujubiao.Replace("`", "``") + "` where sheetid='0'", shujubiao).Tables[0];
+                for (int j = dtbiao.Columns.Count - 6; j < Convert.ToInt32(biaoshezhi[2]); j++)
+                {
+                    OptionData.ExSQL("alter table `" + shujubiao.Replace("`", "``") + "` add `列" + j.ToString() + "` longtext");
+                }
+            }
+            MessageBox.Show("完成了“" + baobiaomingcheng + "”的数据表设置。");
+        }
+
+        /// <summary>
+        /// 创建新表：按模板表的结构建立，表已有时不建。
+        /// moban为空时，模板是去掉单位编码（数字）的表名，如“表0101工作记录”的模板是“表工作记录”
+        /// </summary>
+        public void 创建新表(string biaoming, string moban)
+        {
+            if (moban == "")
+            {
+                moban = System.Text.RegularExpressions.Regex.Replace(biaoming, "[0-9]", "");
+            }
+            OptionData.ExSQL("create table if not exists `" + biaoming.Replace("`", "``") + "` like `" + moban.Replace("`", "``") + "`");
+        }
+
+        /// <summary>
+        /// 功能窗体显示在panel里：无边框、填满
+        /// </summary>
+        public void 功能窗体显示(Form chuangti, Control panel)
+        {
+            chuangti.TopLevel = false;
+            chuangti.FormBorderStyle = FormBorderStyle.None;
+            chuangti.Dock = DockStyle.Fill;
+            panel.Controls.Add(chuangti);
+            chuangti.BringToFront();
+            chuangti.Show();
+        }
+        #endregion
+
     }
 }

@@ -6,11 +6,7 @@ using System.Windows.Forms;
 
 using zentedor.功能窗体.子窗体;
 using zentedor.功能窗体.数据处理;
-using zentedor.功能窗体.操作;
-using zentedor.功能窗体.调整;
-using zentedor.功能窗体.重要会议周报;
 using zentedor.功能窗体.登录窗体;
-using eem.add;
 using zentedor.myclass;
 
 namespace zentedor.功能窗体.首页窗体

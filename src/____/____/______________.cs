@@ -13,7 +13,6 @@ using zentedor.myclass;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using 数据集.数据集_基础信息;
 using AxDSOFramer;//导入文件需要
 using RichTextBox = System.Windows.Forms.RichTextBox;
 using zentedor.功能窗体.子窗体;
