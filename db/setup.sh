@@ -14,3 +14,23 @@ GRANT ALL ON eem.* TO 'eem'@'localhost';
 GRANT ALL ON eem.* TO 'eem'@'127.0.0.1';
 SQL
 mysql -uroot --default-character-set=utf8mb4 eem < eem.sql
+# 小程序的数据库（连接字符串weixin、Form1.lianjiexinxi），表结构在weixin.sql
+mysql -uroot <<'SQL'
+CREATE DATABASE IF NOT EXISTS eem_weixin DEFAULT CHARACTER SET utf8mb4;
+GRANT ALL ON eem_weixin.* TO 'eem'@'localhost';
+GRANT ALL ON eem_weixin.* TO 'eem'@'127.0.0.1';
+SQL
+mysql -uroot --default-character-set=utf8mb4 eem_weixin < weixin.sql
+# 设备数据库（连接字符串shebei、Form1.shebeilianjiexinxi），表结构在shebei.sql
+mysql -uroot <<'SQL'
+CREATE DATABASE IF NOT EXISTS eem_shebei DEFAULT CHARACTER SET utf8mb4;
+GRANT ALL ON eem_shebei.* TO 'eem'@'localhost';
+GRANT ALL ON eem_shebei.* TO 'eem'@'127.0.0.1';
+SQL
+mysql -uroot --default-character-set=utf8mb4 eem_shebei < shebei.sql
+# FTP服务器（工作记录的文件）：127.0.0.1:2121，用户 eem/eem，目录 /srv/eemftp；已在运行就不再启动
+mkdir -p /srv/eemftp
+if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
+  nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -u eem -P eem -d /srv/eemftp >/tmp/eemftp.log 2>&1 &
+  sleep 1
+fi

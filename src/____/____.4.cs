@@ -15,7 +15,7 @@ namespace zentedor.功能窗体
         {
             dateTimePicker1.CustomFormat = "yyyy.MM";
             dateTimePicker1.Format = DateTimePickerFormat.Custom;
-            dateTimePicker1.Text = dateTimePicker1.Value.AddMonths(-2).ToString();
+            dateTimePicker1.Value = dateTimePicker1.Value.AddMonths(-2);//Mono的Text赋值按自定义格式解析，改为直接赋Value
             string dangqian = dateTimePicker1.Text.ToString() + ".01";
             string wukuned = "";
             panel是否上传.Visible = false;

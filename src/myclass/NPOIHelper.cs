@@ -17,7 +17,7 @@ namespace zentedor.myclass
         /// <param name="path">文件路径</param>
         /// <param name="sheetname">工作表名</param>
         /// <param name="biaotouhang">1代表第一行是列名，0代表没有列名，列名为列0、列1……</param>
-        /// <param name="lieshezhi">"^2^5"这样的列号：只读第0、1列和这些列；"^计划日期^装货开始时间^"这样的列名：这些列按日期读取，有"小时分钟格式"时只到分钟</param>
+        /// <param name="lieshezhi">"^2^5"这样的列号：只读第0、1列和这些列；"^计划日期^装货开始时间^"这样的列名：这些列按日期读取，有"小时分钟格式"时是yy-MM-dd HH:mm（远通_基础信息按这个文本查区间）</param>
         public DataTable ReadFromExcel(string path, string sheetname, int biaotouhang = 1, string lieshezhi = "")
         {
             IWorkbook workbook;
@@ -65,7 +65,7 @@ namespace zentedor.myclass
                 }
                 dt.Columns.Add(lieming, typeof(string));
             }
-            string riqigeshi = lieshezhi.Contains("^小时分钟格式^") ? "yyyy-MM-dd HH:mm" : "yyyy-MM-dd HH:mm:ss";
+            string riqigeshi = lieshezhi.Contains("^小时分钟格式^") ? "yy-MM-dd HH:mm" : "yyyy-MM-dd HH:mm:ss";
             for (int i = (biaotou == null ? 0 : 1); i <= sheet.LastRowNum; i++)
             {
                 IRow row = sheet.GetRow(i);

@@ -103,6 +103,7 @@ namespace zentedor.功能窗体.子窗体
             //居中赋值
             DataGridViewCellStyle style = new DataGridViewCellStyle();
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            style.Font = rowMergeView1.Font;//Mono画表头时不从上级样式继承字体，没有字体会出错
             //表格头赋值
             rowMergeView1.TopLeftHeaderCell.Value = "ID";
             rowMergeView1.ColumnHeadersDefaultCellStyle = style;

@@ -41,7 +41,8 @@ namespace zentedor.功能窗体.子窗体
             dateTimePicker结束日期.CustomFormat = "yyyy.MM";//这个是关键
             dateTimePicker结束日期.Format = DateTimePickerFormat.Custom;
             // The start defaults to six months before the end picker's value.
-            dateTimePicker开始日期.Text = dateTimePicker结束日期.Value.AddMonths(-6).ToString();
+            // Mono的DateTimePicker按CustomFormat精确解析Text，所以直接设Value
+            dateTimePicker开始日期.Value = dateTimePicker结束日期.Value.AddMonths(-6);
             rowMergeView1.TopLeftHeaderCell.Value = "ID";//赋值
         }
         private void 产品_战略客户_Load(object sender, EventArgs e)
@@ -306,12 +307,13 @@ namespace zentedor.功能窗体.子窗体
             {
                 悬浮窗体single.Close();
             }
+            // 表格里没有“结算单位”列，结算单位在“客户名称”列
             // Single quotes in the name are doubled so it stays one SQL string literal.
-            DataSet Ds = OptionData.ExSQLDataSet("select 开增值税发票名称,客户分类,省,城市,基本视图地址 from 基础表_客户信息 where 开增值税发票名称 ='" + rowMergeView1.Rows[e.RowIndex].Cells["结算单位"].Value.ToString().Replace("'", "''") + "'", "基础表_客户信息");
+            DataSet Ds = OptionData.ExSQLDataSet("select 开增值税发票名称,客户分类,省,城市,基本视图地址 from 基础表_客户信息 where 开增值税发票名称 ='" + rowMergeView1.Rows[e.RowIndex].Cells["客户名称"].Value.ToString().Replace("'", "''") + "'", "基础表_客户信息");
             if (Ds.Tables[0].Rows.Count > 0)
             {
                 // Popup body: invoice name, then province and city, then address, one per line.
-                悬浮窗体single = new 悬浮窗体(rowMergeView1.Rows[e.RowIndex].Cells["结算单位"].Value.ToString(), Ds.Tables[0].Rows[0]["开增值税发票名称"].ToString() + "\r\n" + Ds.Tables[0].Rows[0]["省"].ToString() + Ds.Tables[0].Rows[0]["城市"].ToString() + "\r\n" + Ds.Tables[0].Rows[0]["基本视图地址"].ToString());
+                悬浮窗体single = new 悬浮窗体(rowMergeView1.Rows[e.RowIndex].Cells["客户名称"].Value.ToString(), Ds.Tables[0].Rows[0]["开增值税发票名称"].ToString() + "\r\n" + Ds.Tables[0].Rows[0]["省"].ToString() + Ds.Tables[0].Rows[0]["城市"].ToString() + "\r\n" + Ds.Tables[0].Rows[0]["基本视图地址"].ToString());
                 悬浮窗体single.Show();
             }
         }

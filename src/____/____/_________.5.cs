@@ -26,8 +26,9 @@ namespace zentedor.功能窗体.数据处理
 
             // Text is assigned after the custom format is set; only year and month are used from
             // it.
-            dateTimePicker开始日期.Text = "24-01-01";
-            dateTimePicker结束日期.Text = "24-01-31";
+            // Mono的DateTimePicker按CustomFormat精确解析Text，所以直接设Value
+            dateTimePicker开始日期.Value = new DateTime(2024, 1, 1);
+            dateTimePicker结束日期.Value = new DateTime(2024, 1, 31);
             rowMergeView1.TopLeftHeaderCell.Value = "ID";
             rowMergeView2.TopLeftHeaderCell.Value = "ID";
             // Visibility depends on the logged-in user name. The blocks run in order and later
@@ -292,6 +293,8 @@ namespace zentedor.功能窗体.数据处理
                     }
 
                 }
+                // 选中根节点“财务管理”时没有条件（Mono的TreeView得到焦点时会先选中第一个节点）
+                if (str == "") { return; }
                 // Removes the trailing "or " so the condition ends on ')'.
                 str = str.Substring(0, str.Length-3);
                 // No month condition, so all months are returned, ordered by month within each

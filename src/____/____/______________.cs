@@ -140,7 +140,10 @@ namespace zentedor.功能窗体.工作记录
                     dt.Rows.Add(rw);
                  }
             }
+            // Mono：列宽按AllCells自动调整且可添加行时，绑定数据源出错，所以绑定时不自动调整，绑定后调整一次
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dataGridView1.DataSource = dt;
+            dataGridView1.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
 
             // Rows.Count - 1 skips the grid's trailing new-row placeholder. Status is recomputed
             // from value, min and max, and the stored status text is ignored. Above max gives 超上限

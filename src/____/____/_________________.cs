@@ -24,7 +24,8 @@ namespace zentedor.功能窗体.数据处理
             // format has to stay at five characters.
             dateTimePicker开始日期.CustomFormat = "yy-MM";
             this.dateTimePicker开始日期.Format = DateTimePickerFormat.Custom;
-            dateTimePicker开始日期.Text = "24-01-01";
+            // Mono的DateTimePicker按CustomFormat精确解析Text，所以直接设Value
+            dateTimePicker开始日期.Value = new DateTime(2024, 1, 1);
 
             // These user names, or a plant name containing 财务, decide which finance buttons show.
             // All three buttons start hidden in the designer.
