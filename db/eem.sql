@@ -442,20 +442,7 @@ CREATE TABLE IF NOT EXISTS 基础表_数据处理_财务表_客户往来表 (
 
 -- 工作记录（工作记录_工作记录、工作记录_信息明细、工作记录_文档上传、工作记录_日常记录、工作记录_基础信息_信息维护）
 -- 未完成的工作记录；完成时从第3列起原样复制到“表”+公司编码+“工作记录”（模板表工作记录），两表列相同
-CREATE TABLE IF NOT EXISTS 基础表_工作记录_未完成工作 (
-  sheetid INT AUTO_INCREMENT PRIMARY KEY,
-  记录ID VARCHAR(255) DEFAULT '', 记录公司 VARCHAR(255) DEFAULT '', 记录工厂 VARCHAR(255) DEFAULT '',
-  记录车间 VARCHAR(255) DEFAULT '', 记录公司ID VARCHAR(255) DEFAULT '', 记录工厂ID VARCHAR(255) DEFAULT '',
-  记录车间ID VARCHAR(255) DEFAULT '', 记录内容 VARCHAR(255) DEFAULT '', 记录大类 VARCHAR(255) DEFAULT '',
-  记录大类ID VARCHAR(255) DEFAULT '', 名称 VARCHAR(255) DEFAULT '', 工作类别 VARCHAR(255) DEFAULT '',
-  内容 TEXT, 位置和岗位 TEXT, 原因 TEXT, 工作方法 TEXT, 危险源 TEXT, 计划 TEXT, 执行 TEXT, 检查 TEXT, 处理和反馈 TEXT,
-  发现人员 VARCHAR(255) DEFAULT '', 提报人员 VARCHAR(255) DEFAULT '', 提报人员ID VARCHAR(255) DEFAULT '',
-  处理人员 VARCHAR(255) DEFAULT '', 处理公司 VARCHAR(255) DEFAULT '', 处理工厂 VARCHAR(255) DEFAULT '',
-  处理车间 VARCHAR(255) DEFAULT '', 处理公司ID VARCHAR(255) DEFAULT '', 处理工厂ID VARCHAR(255) DEFAULT '',
-  处理车间ID VARCHAR(255) DEFAULT '', 发现时间 VARCHAR(255) DEFAULT '', 开始处理时间 VARCHAR(255) DEFAULT '',
-  结束处理时间 VARCHAR(255) DEFAULT '', 提报时间 VARCHAR(255) DEFAULT '', 基础信息ID VARCHAR(255) DEFAULT '',
-  基础信息名称 VARCHAR(255) DEFAULT '', 基础信息位置 VARCHAR(255) DEFAULT '', 相关文档 TEXT, 相关照片 TEXT
-) DEFAULT CHARSET=utf8mb4;
+CREATE TABLE IF NOT EXISTS 基础表_工作记录_未完成工作 LIKE 表工作记录;
 CREATE TABLE IF NOT EXISTS 基础表_资源库文件 (
   sheetid INT AUTO_INCREMENT PRIMARY KEY,
   文件路径 VARCHAR(255) DEFAULT '', 级别 VARCHAR(255) DEFAULT '', 属性 VARCHAR(255) DEFAULT '', 文件名称 VARCHAR(255) DEFAULT '',

@@ -790,24 +790,7 @@ namespace zentedor.myclass
         /// </summary>
         public bool ExSQL_weixin(string SQLString, string lianjie)
         {
-            using (MySqlConnection cn = new MySqlConnection(lianjie))
-            {
-                using (MySqlCommand cmd = new MySqlCommand(SQLString, cn))
-                {
-                    try
-                    {
-                        cn.Open();
-                        cmd.ExecuteNonQuery();
-                        return true;
-                    }
-                    catch (Exception e)
-                    {
-                        cn.Close();
-                        MessageBox.Show("远程连接失败，烦请与管理员联系！！！!");
-                        return false;
-                    }
-                }
-            }
+            return new ClassOptionData { ConStr = lianjie }.ExSQL(SQLString);
         }
 
         /// <summary>
@@ -815,14 +798,7 @@ namespace zentedor.myclass
         /// </summary>
         public DataSet ExSQLDataSet_weixin(string SQL, string tablename, string lianjie)
         {
-            DataSet ds = new DataSet();
-            using (MySqlConnection MSQLcn = new MySqlConnection(lianjie))
-            {
-                MSQLcn.Open();
-                MySqlDataAdapter adp = new MySqlDataAdapter(SQL, MSQLcn);
-                adp.Fill(ds, tablename);
-            }
-            return ds;
+            return new ClassOptionData { ConStr = lianjie }.ExSQLDataSet(SQL, tablename);
         }
 
         /// <summary>
