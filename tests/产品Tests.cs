@@ -48,6 +48,8 @@ namespace eem.Tests
             TestDb.Exec("delete from 基础表产品文档 where 产品大类 like 'T4%'");
             TestDb.Exec("delete from 基础表_数据处理_基础订单_远通 where 出车日期 like '94-%'");
             TestDb.Exec("delete from 基础表_数据处理_财务表_月结表 where 月份 like '94-%'");
+            TestDb.Exec("delete from 基础表excel设置 where 车间编码='94'");
+            TestDb.Exec("drop table if exists 表94报表汇总");
         }
 
         static object Qu(object f, string ming) =>
@@ -247,6 +249,32 @@ namespace eem.Tests
             Assert.Equal("90%", dt.Select("项目='利润率'")[0]["T4甲"]);
             Assert.Equal("10%", dt.Select("项目='过桥费-现金'")[0]["自营费用占比"]);
             Assert.Equal("200", dt.Select("项目='分摊管理费用'")[0]["T4甲"]);
+        }
+
+        [Fact]
+        public void 月结_按费用管理配置表把运营金额记入利润核算_公司利润核算按公司分开()
+        {
+            Yundan("T4客户甲", "T4业务", "辽宁远通", 5000, 0, 0);
+            Yundan("T4客户乙", "T4业务", "辽宁远通", 3000, 0, 0);
+            TestDb.Exec("update 基础表_数据处理_基础订单_远通 set 公司='T4公司' where 运单号='T4客户乙3000'");
+            // 费用管理配置表经baobiaoxianshi读出：基础表excel设置一行，表94报表汇总一行（表设置第3项列数，第10项列名）
+            string lie = "主表名称^主表费用名^主表费用主体^主表在月结表借贷^收支表科目1^收支表科目2^收支表科目3^收支表科目4^收支表费用主体^收支表借贷^收支表在月结表借贷^月结表科目1^月结表科目2^月结表科目3^月结表说明^月结表费用属性^调度区域";
+            object[] zhi = "调度计划|运营金额||借方|T4无|T4无|||||贷方|利润核算|运营金额|运营金额|运营金额|不结转|主表调度区域".Split('|');
+            TestDb.Exec("insert into 基础表excel设置(车间编码,表名称) values('94','费用管理配置表')");
+            Form1.jichulei.创建新表("表94报表汇总", "");
+            for (int i = 0; i < zhi.Length; i++) TestDb.Exec("alter table 表94报表汇总 add 列" + i + " longtext");
+            TestDb.Exec("insert into 表94报表汇总(表名,表设置," + string.Join(",", zhi.Select((z, i) => "列" + i)) + ") values('费用管理配置表','费用管理配置表★1★17★★★★★★★" + lie + "',"
+                + string.Join(",", zhi.Select((z, i) => "@p" + i)) + ")", zhi);
+            var lirun = new 数据处理_灵活分析_利润分析_远通(null, Chanpin("0"));
+            Xianshi(lirun);
+            ((DateTimePicker)Qu(lirun, "dateTimePicker开始日期")).Value = new DateTime(1994, 1, 1);
+            Queding();
+            Diao(lirun, "button_月结_Click", null, EventArgs.Empty);
+            var yuejie = (DataTable)((DataGridView)Qu(lirun, "rowMergeView1")).DataSource;
+            Assert.Equal(3, yuejie.Rows.Count);
+            Assert.Equal(8000d, yuejie.Select("科目1='利润核算' and 区域='辽宁远通'")[0]["期末余额"]);
+            Assert.Equal(5000d, yuejie.Select("科目1='公司利润核算' and 区域='辽宁远通'")[0]["借方"]);
+            Assert.Equal(3000d, yuejie.Select("科目1='公司利润核算' and 区域='T4公司'")[0]["借方"]);
         }
 
         [Fact]

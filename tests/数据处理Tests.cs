@@ -85,18 +85,26 @@ namespace eem.Tests
         static void Dianji(object f, int hang, string lie, string shijian = "rowMergeView1_CellMouseClick") =>
             Dian(f, shijian, new DataGridViewCellMouseEventArgs(Biao(f).Columns[lie].Index, hang, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 
-        // 所有模态窗口（MessageBox）按daan回答
-        void Huida(DialogResult daan)
+        // 所有模态窗口（MessageBox）按daan回答；给了lujing时打开文件对话框填上它点Open
+        void Huida(DialogResult daan, string lujing = null)
         {
             dingshiqi?.Stop();
             dingshiqi = new Timer { Interval = 50 };
             dingshiqi.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal) f.DialogResult = daan;
+                    if (lujing != null && f.GetType().Name == "DialogForm")
+                    {
+                        Suoyou(f).OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = lujing;
+                        Suoyou(f).OfType<Button>().First(x => x.Text == "Open" || x.Text == "打开").PerformClick();
+                    }
+                    else if (f.Modal) f.DialogResult = daan;
             };
             dingshiqi.Start();
         }
+
+        static System.Collections.Generic.IEnumerable<Control> Suoyou(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Suoyou(x)));
 
         // 每行用逗号分开各列；工作簿已有时加工作表
         static void Xie(string wenjian, string biao, params string[] hang)
@@ -414,6 +422,27 @@ namespace eem.Tests
             Dian(f, "删除主数据ToolStripMenuItem_Click");
             Assert.Equal(0L, TestDb.Scalar("select count(*) from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K1'"));
             Assert.Equal(0L, WxScalar("select count(*) from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K1'"));
+        }
+
+        [Fact]
+        public void API比对_客户表进出厂文档经FTP窗口上传_双击下载到temp()
+        {
+            WxExec("insert into 基础表_数据处理_主数据_平通_客户表(唯一标识,名称,进出厂文档) values('T5K2','T5客户乙','')");
+            File.WriteAllText(Path.Combine(mulu, "T5进厂 须知.txt"), "进厂须知");
+            Directory.CreateDirectory(Path.Combine(mulu, "temp"));
+            var f = Api();
+            ((ComboBox)Qu(f, "comboBox_主数据")).SelectedItem = "客户表";
+            int hang = Biao(f).Rows.Cast<DataGridViewRow>().First(r => r.Cells["唯一标识"].Value.ToString() == "T5K2").Index;
+            Dianji(f, hang, "进出厂文档");
+            // 程序按“\”取文件名（Windows路径），对话框里填这样的路径；存的文件名去掉空格
+            Huida(DialogResult.Yes, mulu + "\\T5进厂 须知.txt");
+            Dian(f, "上传文档ToolStripMenuItem_Click");
+            Assert.Equal("T5进厂须知.txt", WxScalar("select 进出厂文档 from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K2'"));
+            dingshiqi.Stop();
+            // 下载到DataPath\temp后用关联程序打开；本机没有关联程序时Process.Start报错
+            try { Dianji(f, hang, "进出厂文档", "rowMergeView1_CellMouseDoubleClick"); }
+            catch (TargetInvocationException ex) when (ex.InnerException is System.ComponentModel.Win32Exception) { }
+            Assert.Equal("进厂须知", File.ReadAllText(Path.Combine(mulu, "temp", "T5客户乙T5进厂须知.txt")));
         }
     }
 }
