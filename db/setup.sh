@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
-# 安装运行环境（Mono、Xvfb、libgdiplus、MariaDB、FTP服务器），启动MariaDB，建库建用户，载入db下的表结构，启动FTP服务器
+# 安装运行环境（Mono、Xvfb、libgdiplus、MariaDB、FTP服务器、中文字体文泉驿微米黑），启动MariaDB，建库建用户，载入db下的表结构，启动FTP服务器
 set -e
 cd "$(dirname "$0")"
 export DEBIAN_FRONTEND=noninteractive
 apt-get update -qq
-apt-get install -y -qq mono-complete xvfb xauth libgdiplus mariadb-server python3-pyftpdlib >/dev/null
+apt-get install -y -qq mono-complete xvfb xauth libgdiplus mariadb-server python3-pyftpdlib fonts-wqy-microhei >/dev/null
 service mariadb start || (mysqld_safe >/dev/null 2>&1 & sleep 5)
 # 主数据库eem；小程序的数据库eem_weixin（连接字符串weixin、Form1.lianjiexinxi）；设备数据库eem_shebei（连接字符串shebei、Form1.shebeilianjiexinxi）
 mysql -uroot -e "CREATE USER IF NOT EXISTS 'eem'@'localhost' IDENTIFIED BY 'eem'; CREATE USER IF NOT EXISTS 'eem'@'127.0.0.1' IDENTIFIED BY 'eem';"

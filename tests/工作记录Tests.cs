@@ -86,8 +86,8 @@ namespace eem.Tests
         static DataGridViewCellMouseEventArgs Hang(int lie, int hang) =>
             new DataGridViewCellMouseEventArgs(lie, hang, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 
-        // 模态窗口按daan回答并记下提示文字；保存对话框点“保存”
-        void Huida(DialogResult daan)
+        // 模态窗口按daan回答并记下提示文字；保存对话框点“保存”，给了lujing时打开文件对话框填上它点“打开”
+        void Huida(DialogResult daan, string lujing = null)
         {
             dingshiqi?.Stop();
             dingshiqi = new Timer { Interval = 50 };
@@ -95,7 +95,12 @@ namespace eem.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name == "DialogForm")
+                    if (f.GetType().Name == "DialogForm" && lujing != null)
+                    {
+                        Suoyou(f).OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = lujing;
+                        Anniu(f).First(x => x.Text == "Open" || x.Text == "打开").PerformClick();
+                    }
+                    else if (f.GetType().Name == "DialogForm")
                         Anniu(f).FirstOrDefault(x => x.Text.Contains("Save") || x.Text.Contains("保存"))?.PerformClick();
                     else if (f.Modal)
                     {
@@ -107,8 +112,10 @@ namespace eem.Tests
             dingshiqi.Start();
         }
 
-        static System.Collections.Generic.IEnumerable<Button> Anniu(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => (x is Button an ? new[] { an } : new Button[0]).Concat(Anniu(x)));
+        static System.Collections.Generic.IEnumerable<Control> Suoyou(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Suoyou(x)));
+
+        static System.Collections.Generic.IEnumerable<Button> Anniu(Control c) => Suoyou(c).OfType<Button>();
 
         // 提示“文件已下载到：路径”里的路径
         string Baocun() => tishi.Split('|').First(x => x.Contains("文件已下载到：")).Split(new[] { "文件已下载到：" }, StringSplitOptions.None)[1].Split(new[] { "请选择是否打开" }, StringSplitOptions.None)[0];
@@ -189,19 +196,49 @@ namespace eem.Tests
         }
 
         [Fact]
+        public void 信息明细_选的文件经FTP窗口上传_存文件名()
+        {
+            Jilu("T6-3", "");
+            var f = new 工作记录_信息明细("T6-3", Jiedian(), "", "", "", "未完成");
+            f.Show();
+            Huida(DialogResult.Yes, Wenjian("T6明细 附件.txt", "明细附件"));
+            Dian(f, "button上传文档_Click");
+            Assert.StartsWith("★T6明细附件.txt^一车间^", (string)TestDb.Scalar("select 相关文档 from 基础表_工作记录_未完成工作 where 记录ID='T6-3'"));
+            Assert.Equal("明细附件", Xiazai("linshichuzhijobfile//0699//T6-3//T6明细附件.txt"));
+        }
+
+        [Fact]
+        public void 基础信息维护_上传所选文件所在文件夹的全部文档()
+        {
+            TestDb.Exec("insert into 表0699工作记录基础信息(唯一标识,名称,车间ID,巡检人员ID,信息点记录汇总,相关文档) values('T6-JC3','T6罐','06990101','^T6U^','','')");
+            string wenjianjia = Path.Combine(mulu, "T6文件夹");
+            Directory.CreateDirectory(wenjianjia);
+            File.WriteAllText(Path.Combine(wenjianjia, "T6乙.txt"), "乙");
+            File.WriteAllText(Path.Combine(wenjianjia, "T6甲.txt"), "甲");
+            var f = new 工作记录_基础信息_信息维护("T6-JC3", "06990101");
+            f.Show();
+            ((ComboBox)Qu(f, "comboBox文档属性")).Text = "0.简介";
+            Huida(DialogResult.Yes, Path.Combine(wenjianjia, "T6甲.txt"));
+            Dian(f, "button上传文档_Click");
+            string wendang = (string)TestDb.Scalar("select 相关文档 from 表0699工作记录基础信息 where 唯一标识='T6-JC3'");
+            Assert.Contains("★T6甲.txt^", wendang);
+            Assert.Contains("★T6乙.txt^", wendang);
+            Assert.Equal("乙", Xiazai("basicjobfile//0699//06990101//表0699工作记录基础信息//T6-JC3//T6乙.txt"));
+        }
+
+        [Fact]
         public void 文档上传_管理人员文档传到FTP并写入管理文档表()
         {
             var f = new 工作记录_文档上传("管理人员", Jiedian(), "车间");
             f.Show();
-            f.fileName = Wenjian("T6文档.txt", "管理文档内容");
-            f.scwjmc = "T6文档.txt";
-            typeof(工作记录_文档上传).GetField("wenjianlength", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, "1K");
+            Huida(DialogResult.Yes, Wenjian("T6文档.txt", "管理文档内容"));
+            Dian(f, "button上传_Click");
+            Assert.Equal("T6文档.txt", f.scwjmc);
             ((RichTextBox)Qu(f, "richTextBox内容摘要")).Text = "摘要";
             ((ComboBox)Qu(f, "comboBox属性")).Text = "0.负责人";
             ((RichTextBox)Qu(f, "richTextBox版本")).Text = "1";
             ((RichTextBox)Qu(f, "richTextBox作者")).Text = "作者甲";
             ((ComboBox)Qu(f, "comboBox_保密等级")).Text = "秘密级";
-            Huida(DialogResult.Yes);
             Dian(f, "button是_Click");
             Assert.Equal("管理文档内容", Xiazai("managefile//0699//069901//06990101//T6内容//T6大类//管理人员//T6文档.txt"));
             Assert.Equal("0.负责人", TestDb.Scalar("select 属性 from 表0699工作记录_管理文档 where 名称='T6文档.txt' and 记录项目='管理人员'"));

@@ -349,9 +349,13 @@ namespace eem.Tests
             Dianji(f, 0, "维修内容");
             Dianji(f, 0, "维修内容", "rowMergeView1_CellMouseDoubleClick");
             Assert.Contains(Application.OpenForms.OfType<数据处理_维修管理>(), x => x != f && ((RichTextBox)Qu(x, "richTextBox_车牌号")).Text == "T5车2");
+            // 删的不是最后一行：表格里只剩另一行
+            TestDb.Exec("insert into 基础表_数据处理_基础订单_维修管理_远通(导入记录,修理日期,车辆牌照,维修地点,内部外部,工种,维修内容,总计维修费) values('','91-01-20','T5车2','B厂','内部','机修','补胎','10')");
+            Dian(f, "button_查询_Click");
+            Dianji(f, 0, "维修内容");
             Dian(f, "删除维修单ToolStripMenuItem_Click");
-            Assert.Equal(0L, TestDb.Scalar("select count(*) from 基础表_数据处理_基础订单_维修管理_远通 where 车辆牌照='T5车2'"));
-            Assert.Equal(0, Biao(f).Rows.Count);
+            Assert.Equal("补胎", TestDb.Scalar("select group_concat(维修内容) from 基础表_数据处理_基础订单_维修管理_远通 where 车辆牌照='T5车2'"));
+            Assert.Equal(new[] { "补胎" }, Biao(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["维修内容"].Value.ToString()));
         }
 
         static API比对 Api()
@@ -409,19 +413,26 @@ namespace eem.Tests
         }
 
         [Fact]
-        public void API比对_主数据从小程序库列出_删除两库都删()
+        public void API比对_计划查询滚到右边后列出主数据_删除两库都删()
         {
+            Yundan("", "T5API00003", "T5车9", "91-03-07");
             TestDb.Exec("insert into 基础表_数据处理_主数据_平通_客户表(唯一标识,名称) values('T5K1','T5客户甲')");
-            WxExec("insert into 基础表_数据处理_主数据_平通_客户表(唯一标识,名称) values('T5K1','T5客户甲')");
+            WxExec("insert into 基础表_数据处理_主数据_平通_客户表(唯一标识,名称) values('T5K1','T5客户甲'),('T5K9','T5客户壬')");
             var f = Api();
-            ((ComboBox)Qu(f, "comboBox_主数据")).SelectedItem = "客户表";
+            Dian(f, "button_查询_Click");
             var g = Biao(f);
+            // 点最右边一列的格子，表格滚到右边
+            g.CurrentCell = g[g.Columns.Count - 1, 0];
+            ((ComboBox)Qu(f, "comboBox_主数据")).SelectedItem = "客户表";
+            using (var tu = new Bitmap(g.Width, g.Height)) g.DrawToBitmap(tu, new Rectangle(0, 0, g.Width, g.Height));
             int hang = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["唯一标识"].Value.ToString() == "T5K1").Index;
             Dianji(f, hang, "名称");
             Huida(DialogResult.Yes);
             Dian(f, "删除主数据ToolStripMenuItem_Click");
             Assert.Equal(0L, TestDb.Scalar("select count(*) from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K1'"));
             Assert.Equal(0L, WxScalar("select count(*) from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K1'"));
+            Assert.Equal(new[] { "T5K9" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["唯一标识"].Value.ToString()).Where(x => x.StartsWith("T5")));
+            Assert.Equal(((DataTable)g.DataSource).Rows.Count, g.Rows.Count);
         }
 
         [Fact]
@@ -434,8 +445,8 @@ namespace eem.Tests
             ((ComboBox)Qu(f, "comboBox_主数据")).SelectedItem = "客户表";
             int hang = Biao(f).Rows.Cast<DataGridViewRow>().First(r => r.Cells["唯一标识"].Value.ToString() == "T5K2").Index;
             Dianji(f, hang, "进出厂文档");
-            // 程序按“\”取文件名（Windows路径），对话框里填这样的路径；存的文件名去掉空格
-            Huida(DialogResult.Yes, mulu + "\\T5进厂 须知.txt");
+            // 对话框给的是“/目录/文件名”；存的文件名去掉空格
+            Huida(DialogResult.Yes, Path.Combine(mulu, "T5进厂 须知.txt"));
             Dian(f, "上传文档ToolStripMenuItem_Click");
             Assert.Equal("T5进厂须知.txt", WxScalar("select 进出厂文档 from 基础表_数据处理_主数据_平通_客户表 where 唯一标识='T5K2'"));
             dingshiqi.Stop();

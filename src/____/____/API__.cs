@@ -346,7 +346,12 @@ namespace zentedor.功能窗体.数据处理
                 dt = Form1.jichulei.ExSQLDataSet_weixin("select * from 基础表_数据处理_主数据_平通_" + comboBox_主数据.Text, "基础表_数据处理_主数据_平通_" + comboBox_主数据.Text, Form1.lianjiexinxi).Tables[0];
             }
             // Clearing the source first drops the previous table's columns before the new table
-            // binds.
+            // binds. Moving to the first column first scrolls the grid back to the left, so a table
+            // with fewer columns binds from any scroll position.
+            if (rowMergeView1.CurrentCell != null)
+            {
+                rowMergeView1.CurrentCell = rowMergeView1[0, rowMergeView1.CurrentCell.RowIndex];
+            }
             rowMergeView1.DataSource = null;
             rowMergeView1.DataSource = dt;
 
@@ -384,7 +389,7 @@ namespace zentedor.功能窗体.数据处理
                             MessageBox.Show("该文件" + filesize_M.ToString() + "M，大于6.5M，超过了系统限制，请重新选择！");
                             continue;
                         }
-                        StrFile_Array = strFilePath.Split('\\');
+                        StrFile_Array = strFilePath.Split('\\', '/');
                         strFile = StrFile_Array[StrFile_Array.Length - 1];
 
 
@@ -735,7 +740,8 @@ namespace zentedor.功能窗体.数据处理
                     string sql = " delete  from 基础表_数据处理_主数据_平通_" + panduan_chaxun_neirong + " where 唯一标识='" + zhuanyi_sql(rowMergeView1.Rows[rowMergeView1_row].Cells["唯一标识"].Value.ToString()) + "'";
                     OptionData.ExSQL(sql);
                     Form1.jichulei.ExSQL_weixin(sql, Form1.lianjiexinxi);
-                    rowMergeView1.Rows.RemoveAt(this.rowMergeView1_row);
+                    DataRow shanchu_hang = ((DataRowView)rowMergeView1.Rows[this.rowMergeView1_row].DataBoundItem).Row;
+                    shanchu_hang.Table.Rows.Remove(shanchu_hang);
                     rowMergeView1_row = -1;
                     MessageBox.Show("完成了删除！");
                 }

@@ -218,7 +218,7 @@ namespace zentedor.功能窗体.工作记录
 				this.wenjianlength = sizeK.ToString() + "K";
 				string[] pathParts = this.fileName.Split(new char[]
 				{
-					'\\'
+					'\\', '/'
 				});
 				// "^" is the field separator in the reminder text built on upload, so it is
 				// swapped out of the stored name along with "_".

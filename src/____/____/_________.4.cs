@@ -485,7 +485,8 @@ MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 
                 OptionData.ExSQL(" delete from 基础表_数据处理_基础订单_维修管理_远通 where sheetid = '" + zhuanyi_sql(weixiu_sheetid) + "'");
                 // Removes the grid row in place, without requerying.
-                rowMergeView1.Rows.RemoveAt(rowMergeView1_row);
+                DataRow shanchu_hang = ((DataRowView)rowMergeView1.Rows[rowMergeView1_row].DataBoundItem).Row;
+                shanchu_hang.Table.Rows.Remove(shanchu_hang);
 
                 MessageBox.Show("完成删除。");
                 rowMergeView1_row = -1;

@@ -551,7 +551,7 @@ namespace zentedor.功能窗体.工作记录
                 // The size is recorded in KiB, truncated; 2,048,000 bytes gives "2000K".
                 string dxstr = ((int)(finfo.Length / 1024)).ToString() + "K";
 
-                string[] strName = filename.Split('\\');
+                string[] strName = filename.Split('\\', '/');
                 string wjname = strName[strName.Length - 1];
                 if (!wjname.Contains(".") )
                 {

@@ -766,7 +766,7 @@ namespace zentedor.功能窗体.工作记录
                     string newfiledizhi = s.FileName;
                     // Every file in the chosen file's folder is uploaded, not just that file, and
                     // GetFiles returns only the top level.
-                    string newfilemingcheng1 = newfiledizhi.Substring(0, newfiledizhi.LastIndexOf("\\"));     
+                    string newfilemingcheng1 = Path.GetDirectoryName(newfiledizhi);     
                     string[] filedizhis = Directory.GetFiles(newfilemingcheng1+ "\\");
                     bool chongxinxuanze = false;
                     for (int i=0;i< filedizhis.Length;i++)
@@ -788,7 +788,7 @@ namespace zentedor.功能窗体.工作记录
                     int int_filesize2 = (int)(fif.Length / 1024);
                     String str_filesize2 = int_filesize2.ToString() + "K";                                 
 
-                    string[] readFile = newfiledizhi.Split('\\');                  
+                    string[] readFile = newfiledizhi.Split('\\', '/');                  
                     // ^ separates the fields of each stored document entry, so it cannot stay in a
                     // file name.
                     shuangchuanwenjianName = readFile[readFile.Length - 1].Replace("_", "-").Replace("^", "~");
@@ -883,7 +883,7 @@ namespace zentedor.功能窗体.工作记录
                         for (int k=0;k< filedizhis.Length;k++)
                         {
                             newfiledizhi = filedizhis[k];
-                            string[] mingchengs = newfiledizhi.Split('\\');
+                            string[] mingchengs = newfiledizhi.Split('\\', '/');
                             shuangchuanwenjianName = mingchengs[mingchengs.Length - 1].Replace("_", "-").Replace("^", "~");
                             // The remote path is built from company, workshop, table and record,
                             // and "/" in the record ID becomes "_".
