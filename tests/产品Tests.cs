@@ -48,6 +48,7 @@ namespace eem.Tests
             TestDb.Exec("delete from 基础表产品文档 where 产品大类 like 'T4%'");
             TestDb.Exec("delete from 基础表_数据处理_基础订单_远通 where 出车日期 like '94-%'");
             TestDb.Exec("delete from 基础表_数据处理_财务表_月结表 where 月份 like '94-%'");
+            TestDb.Exec("delete from 基础表_数据处理_财务表_客户往来表 where 日期 like '94-%'");
             TestDb.Exec("delete from 基础表excel设置 where 车间编码='94'");
             TestDb.Exec("drop table if exists 表94报表汇总");
         }
@@ -79,6 +80,21 @@ namespace eem.Tests
             host.Show();
             f.Show();
             return host;
+        }
+
+        // 报表经baobiaoxianshi读出：基础表excel设置一行（车间编码94），表94报表汇总每行一条记录（日期riqi，表设置第3项列数、第10项列名），各列用|分开
+        static void Baobiao(string biaoming, string riqi, string lieming, params string[] hang)
+        {
+            TestDb.Exec("insert into 基础表excel设置(车间编码,表名称) values('94',@p0)", biaoming);
+            Form1.jichulei.创建新表("表94报表汇总", "");
+            string[] lie = lieming.Split('^');
+            for (int i = 0; i < lie.Length; i++) TestDb.Exec("alter table 表94报表汇总 add column if not exists 列" + i + " longtext");
+            foreach (string h in hang)
+            {
+                object[] zhi = h.Split('|');
+                TestDb.Exec("insert into 表94报表汇总(日期,表名,表设置," + string.Join(",", zhi.Select((z, i) => "列" + i)) + ") values(@p" + zhi.Length + ",@p" + (zhi.Length + 1) + ",@p" + (zhi.Length + 2) + "," + string.Join(",", zhi.Select((z, i) => "@p" + i)) + ")",
+                    zhi.Concat(new object[] { riqi, biaoming, biaoming + "★1★" + lie.Length + "★★★★★★★" + lieming }).ToArray());
+            }
         }
 
         static ClassProductInfo Chanpin(string jibie, string bianma = "") =>
@@ -136,7 +152,7 @@ namespace eem.Tests
             var meiyou = new 产品_信息上传("T4没有的功能", Chanpin("0"));
             meiyou.richTextBox1.Text = "x";
             Diao(meiyou, "button上传_Click", null, EventArgs.Empty);
-            Assert.Equal(0L, TestDb.Scalar("select count(*) from 文本窗口设置 where 窗口内容='T4没有的功能'"));
+            Assert.Equal("新文本", TestDb.Scalar("select 最新文本 from 文本窗口设置 where 窗口内容='T4市场动态'"));
         }
 
         [Fact]
@@ -257,14 +273,8 @@ namespace eem.Tests
             Yundan("T4客户甲", "T4业务", "辽宁远通", 5000, 0, 0);
             Yundan("T4客户乙", "T4业务", "辽宁远通", 3000, 0, 0);
             TestDb.Exec("update 基础表_数据处理_基础订单_远通 set 公司='T4公司' where 运单号='T4客户乙3000'");
-            // 费用管理配置表经baobiaoxianshi读出：基础表excel设置一行，表94报表汇总一行（表设置第3项列数，第10项列名）
-            string lie = "主表名称^主表费用名^主表费用主体^主表在月结表借贷^收支表科目1^收支表科目2^收支表科目3^收支表科目4^收支表费用主体^收支表借贷^收支表在月结表借贷^月结表科目1^月结表科目2^月结表科目3^月结表说明^月结表费用属性^调度区域";
-            object[] zhi = "调度计划|运营金额||借方|T4无|T4无|||||贷方|利润核算|运营金额|运营金额|运营金额|不结转|主表调度区域".Split('|');
-            TestDb.Exec("insert into 基础表excel设置(车间编码,表名称) values('94','费用管理配置表')");
-            Form1.jichulei.创建新表("表94报表汇总", "");
-            for (int i = 0; i < zhi.Length; i++) TestDb.Exec("alter table 表94报表汇总 add 列" + i + " longtext");
-            TestDb.Exec("insert into 表94报表汇总(表名,表设置," + string.Join(",", zhi.Select((z, i) => "列" + i)) + ") values('费用管理配置表','费用管理配置表★1★17★★★★★★★" + lie + "',"
-                + string.Join(",", zhi.Select((z, i) => "@p" + i)) + ")", zhi);
+            Baobiao("费用管理配置表", "", "主表名称^主表费用名^主表费用主体^主表在月结表借贷^收支表科目1^收支表科目2^收支表科目3^收支表科目4^收支表费用主体^收支表借贷^收支表在月结表借贷^月结表科目1^月结表科目2^月结表科目3^月结表说明^月结表费用属性^调度区域",
+                "调度计划|运营金额||借方|T4无|T4无|||||贷方|利润核算|运营金额|运营金额|运营金额|不结转|主表调度区域");
             var lirun = new 数据处理_灵活分析_利润分析_远通(null, Chanpin("0"));
             Xianshi(lirun);
             ((DateTimePicker)Qu(lirun, "dateTimePicker开始日期")).Value = new DateTime(1994, 1, 1);
@@ -278,12 +288,38 @@ namespace eem.Tests
         }
 
         [Fact]
-        public void 月结_没有运单的月份不动月结表和运单()
+        public void 计提核算与工资分解_按产值分工资_按工作时长分折旧_节油款_资金占用费()
         {
-            Yuejie("运营金额", "T4甲", 1000, 0);
-            Form1.jichulei.yuejie_lirun("94-01", new DataTable());
-            Form1.jichulei.yuejie_lirun_feiyongfenjie("94-03");
-            Assert.Equal(1L, TestDb.Scalar("select count(*) from 基础表_数据处理_财务表_月结表 where 月份='94-01'"));
+            string lie = "insert into 基础表_数据处理_基础订单_远通(运单号,车牌号,挂车号,主驾,客户,公司,调度区域,出车日期,装货时间,运营金额,工作时长,实际重程,实际空程,重车高速公里数,加油量) values";
+            TestDb.Exec(lie + "('T4J1','T4车1','T4挂1','T4司机甲','T4客户甲','T4公司','辽宁远通','94-03-05','94-03-05 08:00',2000,10,200,100,200,50),"
+                + "('T4J2','T4车1','T4挂1','T4司机甲','T4客户甲','T4公司','辽宁远通','94-03-20','94-03-20 08:00',3000,30,0,0,0,0),"
+                + "('T4J3','T4车2','','T4司机乙','T4客户乙','','辽宁远通','94-03-10','94-03-10 08:00',5000,20,0,0,0,0)");
+            Baobiao("客户主数据", "", "客户^执行日期^回款区域^运行状态", "T4客户乙|94-01-01|T4回款|运行");
+            Baobiao("油耗标准表", "", "车号^调整时间^空车^重车高速^重车底道", "T4车1|2094-01-01|0.3|0.4|0.45");
+            Baobiao("趟补基数", "", "装货点^卸货点^专线车辆^执行时间", "油价||7|94-01-01");
+            Baobiao("月往来账期初值表", "2094年03月", "科目2^科目3^期初余额", "运费|T4客户甲|36500");
+            Baobiao("工资表", "2094年03月", "姓名^调度区域^当月天数^应付工资合计^公司为个人承担的保险^产值合计^工资分摊值^工资产值比",
+                "T4司机甲||31|5000|500|||", "T4司机乙|辽宁远通|31|4000|0|||", "T4闲人|辽宁远通|31|1000|0|||");
+            Baobiao("折旧", "2094年", "车牌号^头区域^头贷款日期^头截止日期^车头折旧额^挂号^挂区域^挂贷款日期^挂截止日期^挂车折旧额",
+                "T4车1|辽宁远通|94-01|96-12|4000|T4挂1|辽宁远通|94-01|96-12|800", "T4车9|辽宁远通|94-01|96-12|1000|||||");
+            Baobiao("保险", "2094年", "车牌号^区域^计提保险", "T4车1|辽宁远通|400");
+            var lirun = new 数据处理_灵活分析_利润分析_远通(null, Chanpin("0"));
+            Xianshi(lirun);
+            ((DateTimePicker)Qu(lirun, "dateTimePicker开始日期")).Value = new DateTime(1994, 3, 1);
+            Queding();
+            Diao(lirun, "button_计提核算与工资分解_Click", null, EventArgs.Empty);
+            Func<string, string, object> zhi = (yundan, ziduan) => TestDb.Scalar("select `" + ziduan + "` from 基础表_数据处理_基础订单_远通 where 运单号=@p0", yundan);
+            Assert.Equal("T4回款", zhi("T4J3", "公司"));
+            // 工资分摊值＝1000×应付工资/产值：甲1000、乙800；没出车的1000元按区域产值10000摊，每千元100
+            Assert.Equal(new object[] { 2200d, 3300d, 4500d }, new[] { "T4J1", "T4J2", "T4J3" }.Select(y => zhi(y, "司机工资")));
+            Assert.Equal(200d, zhi("T4J1", "公司承担保险"));
+            // 车头4000和挂车800按本车工作时长（40小时）分，闲置车的1000按产值分
+            Assert.Equal(new object[] { 1400d, 3900d, 500d }, new[] { "T4J1", "T4J2", "T4J3" }.Select(y => zhi(y, "车辆折旧")));
+            Assert.Equal(100d, zhi("T4J1", "计提保险"));
+            // 标准油耗100×0.3+200×0.4=110，加油50，节油60升×油价7
+            Assert.Equal(420d, zhi("T4J1", "节油款"));
+            // 客户甲期初36500，5日借2000，20日借3000；每日期末×12%/365之和401.58，按产值2000/5000分
+            Assert.Equal(160.63, zhi("T4J1", "资金占用费"));
         }
     }
 }

@@ -166,6 +166,25 @@ namespace eem.Tests
         }
 
         [Fact]
+        public void 工作记录_删除附件_查看预案只留预案记录()
+        {
+            Jilu("T6-5", "★T6甲.txt^一车间^一厂^测试公司^06990101^2091-01-02^1K^测试六^T6U★T6乙.txt^一车间^一厂^测试公司^06990101^2091-01-01^1K^测试六^T6U");
+            Jilu("T6-6预案", "");
+            Jilu("T6-7", "");
+            var f = Gongzuojilu();
+            var jilu = (DataGridView)Qu(f, "rowMergeEEM信息");
+            Dian(f, "rowMergeEEM信息_CellMouseClick", Hang(0, jilu.Rows.Cast<DataGridViewRow>().First(r => r.Cells["名称"].Value.ToString() == "T6记录T6-5").Index));
+            Huida(DialogResult.OK);
+            Dian(f, "rowMergeView日常管理相关文件_CellMouseClick", Hang(0, 0));
+            Huida(DialogResult.Yes);
+            Dian(f, "删除文件ToolStripMenuItem1_Click");
+            Assert.Equal("★T6乙.txt^一车间^一厂^测试公司^06990101^2091-01-01^1K^测试六^T6U", TestDb.Scalar("select 相关文档 from 基础表_工作记录_未完成工作 where 记录ID='T6-5'"));
+            Assert.Equal(new[] { "T6乙.txt" }, ((DataGridView)Qu(f, "rowMergeView日常管理相关文件")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["文件名称"].Value.ToString()));
+            Dian(f, "查看预案ToolStripMenuItem_Click");
+            Assert.Equal(new[] { "T6记录T6-6预案" }, jilu.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["名称"].Value.ToString()));
+        }
+
+        [Fact]
         public void 信息明细_新建记录_检查文本累加_导出的Word表填入书签()
         {
             TestDb.Exec("insert into 基础表_观察与沟通(名称,内容) values('T6高处','系好安全带')");

@@ -149,6 +149,7 @@ namespace eem.Tests
         public void 用户管理_修改单元格_重置密码_修改自己的密码_删除用户()
         {
             int id = Yonghu("test_3_a", "^", "jiu");
+            TestDb.Exec("update 基础表用户信息 set 显示顺序='9' where sheetid=@p0", Yonghu("test_3_b", "^"));
             var f = Xin("test_3_admin", "^公司管理员^");
             ((ComboBox)Qu(f, "comboBox1")).SelectedItem = "用户信息";
             var grid = (DataGridView)Qu(f, "rowMergeView1");
@@ -175,6 +176,25 @@ namespace eem.Tests
             dianji("显示顺序");
             Dian(f, "删除ToolStripMenuItem_Click");
             Assert.Null(TestDb.Scalar("select sheetid from 基础表用户信息 where sheetid=@p0", id));
+            Assert.Equal(new[] { "test_3_b" }, grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["账号"].Value.ToString()).Where(x => x.StartsWith("test_3_")));
+        }
+
+        [Fact]
+        public void 组织机构编码_维护上传改职责和管理区域和风险等级()
+        {
+            TestDb.Exec("insert into 基础表组织机构编码(机构编码,机构名称,上一级编码) values('9701','测试分公司','97')");
+            var f = Xin("test_3_admin", "^公司管理员^");
+            ((ComboBox)Qu(f, "comboBox1")).SelectedItem = "组织机构编码";
+            var grid = (DataGridView)Qu(f, "rowMergeView1");
+            int r = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells["机构编码"].Value.ToString() == "9701").Index;
+            Huida(DialogResult.Yes);
+            foreach (string lie in new[] { "职责", "管理区域和风险等级" })
+            {
+                Dian(f, "rowMergeView1_CellMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns[lie].Index, r, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                ((RichTextBox)Qu(f, "richTextBox说明")).Text = lie + "一";
+                Dian(f, "button维护上传_Click");
+                Assert.Equal(lie + "一", TestDb.Scalar("select `" + lie + "` from 基础表组织机构编码 where 机构编码='9701'"));
+            }
         }
 
         [Fact]

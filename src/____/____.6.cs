@@ -395,7 +395,8 @@ namespace zentedor.功能窗体
                                     OptionData.ExSQL(" delete  from 基础表excel设置 where sheetid='" + rowMergeView1.Rows[xitongshezhirow].Cells["sheetid"].Value.ToString().Replace(" ", "") + "'");
                                     break;
                             }
-                            rowMergeView1.Rows.RemoveAt(xitongshezhirow);
+                            DataRow shanchu_hang = ((DataRowView)rowMergeView1.Rows[xitongshezhirow].DataBoundItem).Row;
+                            shanchu_hang.Table.Rows.Remove(shanchu_hang);
                             xitongshezhirow = -1;
                             删除ToolStripMenuItem.Enabled = false;
                         }

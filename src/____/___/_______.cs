@@ -236,7 +236,8 @@ namespace zentedor.功能窗体.子窗体 {
                 if (MessageBox.Show("本次选择后将删除订单" + rowMergeView1.Rows[rowMergeView1_row].Cells["运单号"].Value.ToString() + "”信息，请务必慎重选择！", "请选择，选择后将删除", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                     // Deletes every stored row with that 运单号.
                     OptionData.ExSQL(" delete  from 基础表_远通_运脉原始数据 where 运单号  =  '" + zhuanyi(rowMergeView1.Rows[rowMergeView1_row].Cells["运单号"].Value.ToString()) + "'");
-                    rowMergeView1.Rows.RemoveAt(rowMergeView1_row);//删除这一行
+                    DataRow shanchu_hang = ((DataRowView)rowMergeView1.Rows[rowMergeView1_row].DataBoundItem).Row;
+                    shanchu_hang.Table.Rows.Remove(shanchu_hang);//删除这一行
                     MessageBox.Show("删除成功!");
                 }
             }

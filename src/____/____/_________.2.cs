@@ -630,7 +630,8 @@ namespace zentedor.功能窗体.工作记录
                         OptionData.ExSQL("update " + biaoming + " set 相关文档='" + sqlzhuanyi(kk) + "' where 记录ID = '" + sqlzhuanyi(ds.Tables[0].Rows[eemrow]["记录ID"].ToString()) + "'  ");
                         删除文件ToolStripMenuItem1.Visible = false;
                         ds.Tables[0].Rows[eemrow]["相关文档"] = kk;
-                        rowMergeView日常管理相关文件.Rows.RemoveAt(xinxiwenjianhang);
+                        DataRow shanchu_hang = ((DataRowView)rowMergeView日常管理相关文件.Rows[xinxiwenjianhang].DataBoundItem).Row;
+                        shanchu_hang.Table.Rows.Remove(shanchu_hang);
                     }
                 }
             }
@@ -776,7 +777,8 @@ namespace zentedor.功能窗体.工作记录
                 int b = a - 1 - x;
                 if (!rowMergeEEM信息.Rows[b].Cells["名称"].Value.ToString().Contains("预案"))
                 {
-                    rowMergeEEM信息.Rows.RemoveAt(b);
+                    DataRow shanchu_hang = ((DataRowView)rowMergeEEM信息.Rows[b].DataBoundItem).Row;
+                    shanchu_hang.Table.Rows.Remove(shanchu_hang);
                 }
             }
         }
