@@ -215,15 +215,21 @@ namespace eem.Tests
         }
 
         [Fact]
-        public void 信息明细_选的文件经FTP窗口上传_存文件名()
+        public void 信息明细_选的文件经FTP窗口上传_工作记录里双击在OFFICE窗体下载到临时目录()
         {
+            string linshi = Path.Combine(Path.GetTempPath(), "eem", "临时处置T6-3", "T6明细附件.doc");
+            File.Delete(linshi);
             Jilu("T6-3", "");
             var f = new 工作记录_信息明细("T6-3", Jiedian(), "", "", "", "未完成");
             f.Show();
-            Huida(DialogResult.Yes, Wenjian("T6明细 附件.txt", "明细附件"));
+            Huida(DialogResult.Yes, Wenjian("T6明细 附件.doc", "明细附件"));
             Dian(f, "button上传文档_Click");
-            Assert.StartsWith("★T6明细附件.txt^一车间^", (string)TestDb.Scalar("select 相关文档 from 基础表_工作记录_未完成工作 where 记录ID='T6-3'"));
-            Assert.Equal("明细附件", Xiazai("linshichuzhijobfile//0699//T6-3//T6明细附件.txt"));
+            Assert.StartsWith("★T6明细附件.doc^一车间^", (string)TestDb.Scalar("select 相关文档 from 基础表_工作记录_未完成工作 where 记录ID='T6-3'"));
+            var jilu = Gongzuojilu();
+            Dian(jilu, "rowMergeEEM信息_CellMouseClick", Hang(0, 0));
+            Dian(jilu, "rowMergeView日常管理相关文件_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
+            ((ListBox)Qu(Application.OpenForms.OfType<OFFICE窗体显示>().Single(), "listBox文件")).SelectedIndex = 0;
+            Assert.Equal("明细附件", File.ReadAllText(linshi));
         }
 
         [Fact]
