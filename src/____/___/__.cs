@@ -151,10 +151,10 @@ namespace zentedor.功能窗体.子窗体
         {
 
             // Rows must arrive grouped, with equal 篇幅名 adjacent and, inside them, equal 章节名
-            // adjacent, because grouping compares each row only with the next. The loop stops one
-            // short of the last row, which the inner branches add themselves. Fewer than two rows
-            // adds no node.
-            for (int i = 0, j = pinzhang.Tables[0].Rows.Count; i < j - 1; i++)
+            // adjacent, because grouping compares each row only with the next. The loop visits every
+            // row; a last row that continues the current group is added by the inner branches, and a
+            // last row that opens its own 篇幅 becomes a node here.
+            for (int i = 0, j = pinzhang.Tables[0].Rows.Count; i < j; i++)
             {
                 TreeNode ct = new TreeNode(pinzhang.Tables[0].Rows[i][1].ToString());
                 ct.Text = pinzhang.Tables[0].Rows[i][1].ToString();
@@ -218,6 +218,13 @@ namespace zentedor.功能窗体.子窗体
                     {
                         break;
                     }
+                    if (xm.Nodes.Count == 0 && pinzhang.Tables[0].Rows[i][3].ToString() != "")
+                    {
+                        TreeNode dxj = new TreeNode(pinzhang.Tables[0].Rows[i][3].ToString());
+                        dxj.Tag = pinzhang.Tables[0].Rows[i][4].ToString() + "^" + pinzhang.Tables[0].Rows[i][1].ToString() + "^" + pinzhang.Tables[0].Rows[i][2].ToString() + "^" + pinzhang.Tables[0].Rows[i][3].ToString();
+                        dxj.Text = pinzhang.Tables[0].Rows[i][3].ToString();
+                        xm.Nodes.Add(dxj);
+                    }
                     ct.Nodes.Add(xm);
                     i++;
 
@@ -238,6 +245,13 @@ namespace zentedor.功能窗体.子窗体
                         xm = new TreeNode(pinzhang.Tables[0].Rows[i][2].ToString());
                         xm.Text = pinzhang.Tables[0].Rows[i][2].ToString();
                         xm.Tag = pinzhang.Tables[0].Rows[i][4].ToString() + "^" + pinzhang.Tables[0].Rows[i][1].ToString() + "^" + pinzhang.Tables[0].Rows[i][2].ToString();
+                        if (pinzhang.Tables[0].Rows[i][3].ToString() != "")
+                        {
+                            TreeNode dxj = new TreeNode(pinzhang.Tables[0].Rows[i][3].ToString());
+                            dxj.Tag = pinzhang.Tables[0].Rows[i][4].ToString() + "^" + pinzhang.Tables[0].Rows[i][1].ToString() + "^" + pinzhang.Tables[0].Rows[i][2].ToString() + "^" + pinzhang.Tables[0].Rows[i][3].ToString();
+                            dxj.Text = pinzhang.Tables[0].Rows[i][3].ToString();
+                            xm.Nodes.Add(dxj);
+                        }
                         ct.Nodes.Add(xm);
                         break;
                     }
