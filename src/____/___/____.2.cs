@@ -334,7 +334,7 @@ namespace zentedor.功能窗体.子窗体
 
 
             // The table name is built from the company ID.
-            rcglds = OptionData.ExSQLDataSet("select * from " + zhibiaojichubiao + " where " + rcpxzhuangtai + " or  (下次巡检时间 < '" + guzhangshijian + "' or 下次巡检时间<> '') ", zhibiaojichubiao);
+            rcglds = OptionData.ExSQLDataSet("select * from " + zhibiaojichubiao + " where " + rcpxzhuangtai + " or  (下次巡检时间 < '" + guzhangshijian + "' and 下次巡检时间<> '') ", zhibiaojichubiao);
 
             int rcpx = 0;
 
@@ -342,7 +342,7 @@ namespace zentedor.功能窗体.子窗体
             {
                 #region 判定有无到期巡检，统计到期未完成巡检项目
                 // Due dates are compared as text against the current time string.
-                rcglds.Tables[0].DefaultView.RowFilter = "车间ID='" + bmxxds.Tables[0].Rows[h]["机构编码"].ToString() + "' and 下次巡检时间 < '" + guzhangshijian + "' ";
+                rcglds.Tables[0].DefaultView.RowFilter = "车间ID='" + bmxxds.Tables[0].Rows[h]["机构编码"].ToString() + "' and 下次巡检时间 <> '' and 下次巡检时间 < '" + guzhangshijian + "' ";
 
                 int k = rcglds.Tables[0].DefaultView.Count;
 
