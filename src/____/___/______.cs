@@ -117,6 +117,7 @@ namespace zentedor.功能窗体.子窗体
         private void button否_Click(object sender, EventArgs e)
         {
             panel是否上传.Visible = false;
+            button创建信息.Visible = true;
             richTextBox信息说明.Text = "请选择信息单位，录入信息内容，选择计划完成时间，再点击“创建信息”按钮。\r\n";
             string str信息说明 = "信息创建后，在开始处理前，可以由创建者删除，或者由系统管理员删除。";
             int a = richTextBox信息说明.Text.Length;
@@ -333,6 +334,7 @@ namespace zentedor.功能窗体.子窗体
 
             //隐藏面板
             panel是否上传.Visible = false;
+            button创建信息.Visible = true;
         }
 
         private void button创建信息_Click(object sender, EventArgs e)
