@@ -153,6 +153,9 @@ namespace zentedor.功能窗体.子窗体 {
             //以下是测试代码，主要是计划单里的公式计算
             string str = "(^高速公里数^+^底道公里数^)/2+100";
             string[] strs = new []{ "高速公里数", "底道公里数" ,"qwe","qwewe" };
+            if (!rowMergeView1.Columns.Contains("高速公里数") || !rowMergeView1.Columns.Contains("底道公里数")) {
+                return;
+            }
             for (var i1 = 0; i1 < strs.Length; i1++) {
                 if (str.Contains("^" + strs[i1] + "^")) {
                     str = str.Replace("^" + strs[i1] + "^", Form1.jichulei.string_to_double(rowMergeView1.Rows[rowMergeView1_row].Cells[strs[i1]].Value.ToString()).ToString());
@@ -292,7 +295,7 @@ namespace zentedor.功能窗体.子窗体 {
             string tixi = "";//体系
             string meizai_tixi = "";
             string waitingTime = dt_baobiao.Rows[0]["卸货结束时间"].ToString();//等待时间
-            DataTable dt_tixi_tiaozheng = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 车号体系调整表   where 运单计划时间 between  '" + dateTimePicker开始日期.Text.ToString() + "' and  '" + dateTimePicker结束日期.Text.ToString() + "'", "基础表_远通_体系调整").Tables[0];
+            DataTable dt_tixi_tiaozheng = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 车号体系调整表   where 运单计划时间 >=  '" + dateTimePicker开始日期.Text.ToString() + "' and 运单计划时间 <  '" + dateTimePicker结束日期.Value.AddDays(1).ToString("yy-MM-dd") + "'", "基础表_远通_体系调整").Tables[0];
             for (int r = 0; r < dt_baobiao.Rows.Count; r++) {
                 tixi = "";
                 bool tixi_tiaozheng = false;
@@ -735,26 +738,44 @@ namespace zentedor.功能窗体.子窗体 {
 
         //体系一
         private void 体系一ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系一", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString()); 
         }
         //体系二
         private void 体系二ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系二", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString());
         }
         //体系三
         private void 体系三ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系三", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString());
         }
         //体系四
         private void 体系四ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系四", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString());
         }
         //体系五
         private void 体系五ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系五", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString());
         }
         //体系六
         private void 体系六ToolStripMenuItem_Click(object sender, EventArgs e) {
+            if (rowMergeView1_row < 0) {
+                return;
+            }
             tixijiaozheng("体系六", rowMergeView1.Rows[rowMergeView1_row].Cells["车号体系"].Value.ToString());
         }
 
@@ -762,7 +783,7 @@ namespace zentedor.功能窗体.子窗体 {
         //保存体系修改
         private void 保存更改重要ToolStripMenuItem_Click(object sender, EventArgs e) {
             if (MessageBox.Show("您将修改体系，请务必慎重选择！", "请选择", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-                DataTable dtmainleft = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 where 运单计划时间 between  '" + dateTimePicker开始日期.Text.ToString() + "' and  '" + dateTimePicker结束日期.Text.ToString() + "'", "基础表_远通_体系调整").Tables[0];
+                DataTable dtmainleft = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 where 运单计划时间 >=  '" + dateTimePicker开始日期.Text.ToString() + "' and 运单计划时间 <  '" + dateTimePicker结束日期.Value.AddDays(1).ToString("yy-MM-dd") + "'", "基础表_远通_体系调整").Tables[0];
                 for (int r = 0; r < rowMergeView1.Rows.Count; r++) {
                     // Only cells marked by tixijiaozheng contain ^, in the form "new^original".
                     if (rowMergeView1.Rows[r].Cells["车号体系"].Value.ToString().Contains("^")) {
@@ -805,13 +826,13 @@ namespace zentedor.功能窗体.子窗体 {
             dt_baobiao = new DataTable();
             // 匹配体系 depends on this 车牌号, 运单计划时间 order for its waiting times. Dates are compared as
             // strings, so the picker's yy-MM-dd must match the start of the stored times.
-            this.dt_baobiao = OptionData.ExSQLDataSet("select * from 基础表_远通_运脉原始数据   where 运单计划时间 between  '" + dateTimePicker开始日期.Text.ToString() + "' and  '" + dateTimePicker结束日期.Text.ToString() + "'  order by 车牌号,运单计划时间", "基础表_远通_运脉原始数据").Tables[0];
+            this.dt_baobiao = OptionData.ExSQLDataSet("select * from 基础表_远通_运脉原始数据   where 运单计划时间 >=  '" + dateTimePicker开始日期.Text.ToString() + "' and 运单计划时间 <  '" + dateTimePicker结束日期.Value.AddDays(1).ToString("yy-MM-dd") + "'  order by 车牌号,运单计划时间", "基础表_远通_运脉原始数据").Tables[0];
             rowMergeView1.DataSource = dt_baobiao;
             rowMergeView1.Columns["sheetid"].Visible = false;
             rowMergeView1.Columns["关联订单"].Visible = false;
             rowMergeView1.Columns["运单号"].Frozen = true;
             string cheliangshu = "";
-            DataTable dt_tixi_tiaozheng = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 where 运单计划时间 between  '" + dateTimePicker开始日期.Text.ToString() + "' and  '" + dateTimePicker结束日期.Text.ToString() + "'", "基础表_远通_体系调整").Tables[0];
+            DataTable dt_tixi_tiaozheng = OptionData.ExSQLDataSet("select * from 基础表_远通_体系调整 where 运单计划时间 >=  '" + dateTimePicker开始日期.Text.ToString() + "' and 运单计划时间 <  '" + dateTimePicker结束日期.Value.AddDays(1).ToString("yy-MM-dd") + "'", "基础表_远通_体系调整").Tables[0];
             for (int r = 0; r < rowMergeView1.Rows.Count; r++) {
                 // A row with a saved 体系 adjustment gets a red 车号体系 cell.
                 if (dt_tixi_tiaozheng.Select("运单号 = '"+ rowMergeView1.Rows[r].Cells["运单号"].Value.ToString() + "'").Length > 0) {
@@ -1009,10 +1030,10 @@ namespace zentedor.功能窗体.子窗体 {
                 DataTable dt_result = dt_baobiao.DefaultView.ToTable(true, chaxunneirong);
                 //添加行头汇总
                 dr1[chaxunneirong] = "汇总";
-                // The loop stops before the last column, which stays empty. Sums are rounded to
+                // Every column after the key is summed. Sums are rounded to
                 // whole numbers by F0. A column the source lacks, or a sum that is not a number,
                 // gives 0.
-                for (int i = 1; i < dt_huizong_chaxun.Columns.Count - 1; i++) {
+                for (int i = 1; i < dt_huizong_chaxun.Columns.Count; i++) {
                     try {
                         dr1[i] = double.Parse(double.Parse(dt_baobiao.Compute("Sum(" + dt_huizong_chaxun.Columns[i].ColumnName.ToString() + ")", chaxunneirong + "<> ''").ToString()).ToString("F0"));
                     } catch (Exception) {
@@ -1024,7 +1045,7 @@ namespace zentedor.功能窗体.子窗体 {
                 for (int i = 0; i < dt_result.Rows.Count; i++) {
                     dr1 = dt_huizong_chaxun.NewRow();
                     dr1[chaxunneirong] = dt_result.Rows[i][chaxunneirong].ToString();
-                    for (int j = 1; j < dt_huizong_chaxun.Columns.Count - 1; j++) {
+                    for (int j = 1; j < dt_huizong_chaxun.Columns.Count; j++) {
                         try {
                             dr1[j] = double.Parse(double.Parse(dt_baobiao.Compute("Sum(" + dt_huizong_chaxun.Columns[j].ColumnName.ToString() + ")", chaxunneirong + "= '" + dt_result.Rows[i][chaxunneirong].ToString() + "'").ToString()).ToString("F0"));
                         } catch (Exception) {
