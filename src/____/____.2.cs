@@ -390,6 +390,10 @@ namespace zentedor.功能窗体
             // the fill-down below.
             systemsetdt.DefaultView.RowFilter = "销售单价<>''";
             systemsetdt = systemsetdt.DefaultView.ToTable();
+            if (systemsetdt.Rows.Count == 0)
+            {
+                return;
+            }
             // Fill down each column. A blank cell takes the last value seen above it in the same
             // column, which rebuilds values from merged cells in the sheet. cs restarts from row 0
             // for every column, so values never carry from one column into the next.
