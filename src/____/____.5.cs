@@ -225,8 +225,7 @@ namespace zentedor.功能窗体
                     // Span headers are only built for two header rows. A span starts at a column
                     // with text in both header rows and runs up to the next column with text in
                     // row 0. Example: columns 2..6 with row 0 = "A","","","B","" give
-                    // "A^0^3△B^3^2". The last column is counted inside the span, hence the extra
-                    // 1.
+                    // "A^0^3△B^3^2". A span that reaches the last sheet column ends after it.
                     if (dtexcelset.Rows[1][1].ToString().Replace(" ", "") != "1")
                     {
                         string bingcolumn = "★";
@@ -237,16 +236,12 @@ namespace zentedor.功能窗体
                             if (dtexcelset.Rows[0][j].ToString().Replace(" ", "") != "" && dtexcelset.Rows[1][j].ToString().Replace(" ", "") != "")
                             {
                                 hechenum++;
-                                for (int k = j + 1; k < dtexcelset.Columns.Count; k++)
+                                for (int k = j + 1; k <= dtexcelset.Columns.Count; k++)
                                 {
-                                    if (dtexcelset.Rows[0][k].ToString().Replace(" ", "") != "" || k == dtexcelset.Columns.Count - 1)//找到最后一列
+                                    if (k == dtexcelset.Columns.Count || dtexcelset.Rows[0][k].ToString().Replace(" ", "") != "")//找到最后一列
                                     {
 
                                         int newhechenum = k - j;
-                                        if (k == dtexcelset.Columns.Count - 1)
-                                        {
-                                            newhechenum++;
-                                        }
 
                                         int newbingma = j - 2;//起始列
                                         if (hechenum == 1)
