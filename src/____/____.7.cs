@@ -97,7 +97,10 @@ namespace zentedor.功能窗体
                                 {
                                     num4 = Convert.ToDouble(dataTable.Rows[counter]["日累计买断量"].ToString());
                                 }
-                                num5 = Convert.ToDouble(dataTable.Rows[counter]["买断比例%"].ToString());
+                                if (dataTable.Rows[counter]["买断比例%"].ToString().Replace(" ", "") != "")
+                                {
+                                    num5 = Convert.ToDouble(dataTable.Rows[counter]["买断比例%"].ToString());
+                                }
                                 object[] array = new object[29];
                                 array[0] = "insert into 基础表_配置计划(产品编码, 产品描述, 销售组织, 配置量, 产品大类, 产品中类,  产品品名,生产企业,等级,规格牌号, 当月配置计划量, 日买断量, 月买断量, 买断比例) values( '";
                                 array[1] = EscapeSql(dataTable.Rows[counter]["产品编号"].ToString().Replace(" ", ""));
@@ -251,7 +254,7 @@ namespace zentedor.功能窗体
             DataTable dataTable2 = OptionData.ExSQLDataSet("select * from 基础表_流通费用_统计产品_产品编码 ", "基础表_流通费用_统计产品_产品编码").Tables[0];
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                dataTable2.DefaultView.RowFilter = "产品编码 = '" + EscapeSql(table.Rows[i]["产品编码"].ToString()) + "'";
+                dataTable2.DefaultView.RowFilter = "产品编码 = '" + EscapeSql(table.Rows[i]["产品编码"].ToString().Replace(" ", "")) + "'";
                 if (dataTable2.DefaultView.Count == 0)
                 {
                     // Defaults used when no classification matches: 属性 固体 and 名称 equal to the
