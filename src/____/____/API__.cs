@@ -733,7 +733,7 @@ namespace zentedor.功能窗体.数据处理
 
             // Only these three master tables can be deleted from. The row is removed by 唯一标识 on
             // both connections, then from the grid, and the stored index is reset.
-            if (panduan_chaxun_neirong == "客户表" || panduan_chaxun_neirong == "产品表" || panduan_chaxun_neirong == "线路表")
+            if ((panduan_chaxun_neirong == "客户表" || panduan_chaxun_neirong == "产品表" || panduan_chaxun_neirong == "线路表") && rowMergeView1_row >= 0)
             {
                 if (MessageBox.Show("您将删除“" + panduan_chaxun_neirong + "”的“" + rowMergeView1.Rows[rowMergeView1_row].Cells["唯一标识"].Value.ToString() + "”", "请选择是否删除！", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
