@@ -338,6 +338,9 @@ namespace zentedor.功能窗体.工作记录
             rowMergeEEM信息.DataSource = null;
             richText信息.Clear();
             rowMergeView日常管理相关文件.Visible = false;
+            eemrow = -1;
+            button相关记录.Visible = false;
+            删除文件ToolStripMenuItem1.Visible = false;
             if (jichuxinxigzjl == "")
             {
                 // Unfinished work is in one shared table. Finished work is in a per-company table
@@ -531,6 +534,10 @@ namespace zentedor.功能窗体.工作记录
         }
         private void 导出文档ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (eemrow == -1)
+            {
+                return;
+            }
 
             SaveFileDialog fdi = new SaveFileDialog();
             fdi.Filter = "WORD 文档|*.doc";
