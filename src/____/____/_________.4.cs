@@ -405,7 +405,7 @@ namespace zentedor.功能窗体.数据处理
                 return;
             }
 
-            if (rowMergeView1_row < 0 || rowMergeView1_column < 2)
+            if (rowMergeView1_row < 0 || rowMergeView1_column < 2 || weixiu_sheetid == "")
             {
                 return;
             }
@@ -420,10 +420,10 @@ namespace zentedor.功能窗体.数据处理
                     string[] val = rowMergeView1.Rows[rowMergeView1_row].Cells["导入记录"].Value.ToString().Split('★');
                     var val1 = zhuanyi_sql(val[0].Substring(val[0].Length - 11, 11));
 
-                    // Clears 导入记录 on every repair row that mentions this waybill, not just this
-                    // one. The trip's fee is zeroed as a whole rather than reduced by this row, so
-                    // all of those rows become eligible for 匹配 again.
-                    OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '' where 导入记录 like '%" + val1 + "%'");
+                    // Clears 导入记录 on every row of the same kind (urea or repair) that mentions
+                    // this waybill, not just this one. The trip's fee is zeroed as a whole rather
+                    // than reduced by this row, so all of those rows become eligible for 匹配 again.
+                    OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '' where 导入记录 like '%" + val1 + "%' and ifnull(工种,'') " + (rowMergeView1.Rows[rowMergeView1_row].Cells["工种"].Value.ToString().Contains("尿素") ? "" : "not ") + "like '%尿素%'");
                     if (rowMergeView1.Rows[rowMergeView1_row].Cells["工种"].Value.ToString().Contains("尿素"))
                     {
                         OptionData.ExSQL("update  基础表_数据处理_基础订单_远通 set  内部尿素 = '0', 内部尿素地点 = '' where 运单号 ='" + val1 + "'");
@@ -457,7 +457,7 @@ namespace zentedor.功能窗体.数据处理
                 return;
             }
 
-            if (rowMergeView1_row < 0 )
+            if (rowMergeView1_row < 0 || weixiu_sheetid == "")
             {
                 return;
             }
@@ -470,7 +470,7 @@ MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     string[] val = rowMergeView1.Rows[rowMergeView1_row].Cells["导入记录"].Value.ToString().Split('★');
                     var val1 = zhuanyi_sql(val[0].Substring(val[0].Length - 11, 11));
 
-                    OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '' where 导入记录 like '%" + val1 + "%'");
+                    OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '' where 导入记录 like '%" + val1 + "%' and ifnull(工种,'') " + (rowMergeView1.Rows[rowMergeView1_row].Cells["工种"].Value.ToString().Contains("尿素") ? "" : "not ") + "like '%尿素%'");
                     if (rowMergeView1.Rows[rowMergeView1_row].Cells["工种"].Value.ToString().Contains("尿素"))
                     {
                         OptionData.ExSQL("update  基础表_数据处理_基础订单_远通 set  内部尿素 = '0', 内部尿素地点 = '' where 运单号 ='" + val1 + "'");
