@@ -102,8 +102,9 @@ namespace zentedor.功能窗体.数据处理
             treeNode2.Tag = "财务管理";
             // Every filter below goes through the one DefaultView of dt_yuejiesst_baobiao. Each
             // new RowFilter replaces the last, so each ToTable must follow its own filter. The
-            // view is left filtered afterwards; treeView1_AfterSelect reads Rows directly, which
-            // ignore the filter.
+            // view is left filtered afterwards, and cleared first on the next build;
+            // treeView1_AfterSelect reads Rows directly, which ignore the filter.
+            dt_yuejiesst_baobiao.DefaultView.RowFilter = "";
             DataView dataView_label = dt_yuejiesst_baobiao.DefaultView;
             DataTable dataTable_label = dataView_label.ToTable(true, "报表名称"); //指定需要显示的列  
 
@@ -362,7 +363,7 @@ namespace zentedor.功能窗体.数据处理
                         break;
                     case 4:
                         dataTablek.DefaultView.RowFilter = "银行卡号 = '" + spearr[1] + "'" + "and 调度区域= '" + spearr[2] + "'"
-                           + "and 科目2 = '" + spearr[2] + "' ";
+                           + "and 科目2 = '" + spearr[3] + "' ";
                         break;
                 }
                 // Both ends of the range are the start month, so one month is loaded. The
@@ -559,6 +560,7 @@ namespace zentedor.功能窗体.数据处理
             treevieww导入();
             if (dt_shouzhimingxi_baobiao.Rows.Count == 0) { return; }
             r = dt_shouzhimingxi_baobiao.NewRow();  //得到行的结构
+            dt_shouzhimingxi_baobiao.DefaultView.RowFilter = "";
             DataView view = dt_shouzhimingxi_baobiao.DefaultView;
             DataTable dataTable1 = view.ToTable(true, "科目1"); //指定需要显示的列
             for (int int_i = 0; int_i < dataTable1.Rows.Count; int_i++)
