@@ -76,6 +76,8 @@ namespace zentedor.功能窗体.工作记录
         {
             dt = new DataTable();
             rowMergeView1.DataSource = null;
+            button_保存修改.Visible = false;
+            删除ToolStripMenuItem.Visible = false;
             if (jilu_neirong == "现场作业")
             {
                 // This local table shadows the field, which stays empty until the reload below.
@@ -134,7 +136,7 @@ namespace zentedor.功能窗体.工作记录
 
                     // Duplicates are looked up only among stored records in the picked date range.
                     // Names are compared with spaces removed because they are stored that way.
-                    if (dt_jilu.Select("作业开始时间 =  '" + dt.Rows[i]["作业开始时间"].ToString() + "' and 作业名称 =  '" + dt.Rows[i]["作业名称"].ToString().Replace(" ", "") + "'").Length > 0)
+                    if (dt_jilu.Select("作业开始时间 =  '" + dt.Rows[i]["作业开始时间"].ToString().Replace("'", "''") + "' and 作业名称 =  '" + dt.Rows[i]["作业名称"].ToString().Replace(" ", "").Replace("'", "''") + "'").Length > 0)
                     {
                         MessageBox.Show("第" + (i + 1).ToString() + "行的作业已传入系统，烦请检查后再上传");
                         return;
