@@ -355,7 +355,7 @@ namespace zentedor.功能窗体.工作记录
                         单位 = 单位 + "^" + dataGridView1.Rows[i].Cells["单位"].Value.ToString().Replace(" ", "");
                         if (dataGridView1.Rows[i].Cells["状态"].Value.ToString().Replace(" ", "") != "正常")
                         {
-                            if (panduan_ruku == "")
+                            if (panduan_ruku == "正常")
                             {
                                 panduan_ruku = dataGridView1.Rows[i].Cells["名称"].Value.ToString().Replace(" ", "") +
                                  "：" + dataGridView1.Rows[i].Cells["状态"].Value.ToString().Replace(" ", "");
@@ -884,7 +884,7 @@ namespace zentedor.功能窗体.工作记录
                         {
                             newfiledizhi = filedizhis[k];
                             string[] mingchengs = newfiledizhi.Split('\\', '/');
-                            shuangchuanwenjianName = mingchengs[mingchengs.Length - 1].Replace("_", "-").Replace("^", "~");
+                            shuangchuanwenjianName = mingchengs[mingchengs.Length - 1].Replace("_", "-").Replace("^", "~").Replace(" ", "");
                             // The remote path is built from company, workshop, table and record,
                             // and "/" in the record ID becomes "_".
                             string ftpWenJianLuJing = "basicjobfile//" + Publec_Class.SystemCompanyID + "//" + chejian_ID + "//" + biaoming + "//" + weiyibiaoshi.Replace("/", "_") + "//" + shuangchuanwenjianName;
