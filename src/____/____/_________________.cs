@@ -450,11 +450,12 @@ namespace zentedor.功能窗体.数据处理
 
         private void 导出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // dt is the same table as dt_baobiao. The filter set on it stays on dt_baobiao's
-            // default view after the export.
+            // dt is the same table as dt_baobiao. The filter set on it is cleared from
+            // dt_baobiao's default view once the filtered copy is taken.
             DataTable dt = dt_baobiao;
             dt.DefaultView.RowFilter = "调度区域 not like '%雇%' and 调度区域 not like '%租%'";
             dt = dt.DefaultView.ToTable();
+            dt_baobiao.DefaultView.RowFilter = "";
             string xuanzhe = "^运单号^出车日期^主驾^车牌号^调度区域^空车油耗系数^重车高速油耗系数^重车底道油耗系数^空车油耗^重车油耗^油价^标准重程^标准空程^标准里程^重车高速公里数^重车底道公里数^实际空程^行驶里程^当趟加油量^标准里程-行驶里程^标准油耗^标准油耗-加油量^当趟节油款^加油量-现金^加油费-储值卡^加油费-车场^加油费-德州^加油费-任丘^加油费-其他^加油费-上海^加油费-天津^";
             for (int i = dt.Columns.Count, j = 0; j < i; j++)
             {
