@@ -54,13 +54,12 @@ namespace zentedor.myclass
             string strRes = "0";
             try
             {
-                MySqlConnection conn = new MySqlConnection(ConStr);
-                MySqlCommand cmd = new MySqlCommand(SQLStr, conn);
-                conn.Open();
-                strRes = cmd.ExecuteScalar().ToString();
-                cmd.Dispose();
-                conn.Close();
-                conn.Dispose();
+                using (MySqlConnection conn = new MySqlConnection(ConStr))
+                using (MySqlCommand cmd = new MySqlCommand(SQLStr, conn))
+                {
+                    conn.Open();
+                    strRes = cmd.ExecuteScalar().ToString();
+                }
             }
             catch (Exception e)
             {
@@ -74,7 +73,7 @@ namespace zentedor.myclass
             try
             {
                 conn.Open();
-                DbDataReader reader = cmd.ExecuteReader();
+                DbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 reader.Read();
                 return reader;
             }
@@ -91,7 +90,7 @@ namespace zentedor.myclass
             try
             {
                 conn.Open();
-                MySqlDataReader reader = cmd.ExecuteReader();
+                MySqlDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 reader.Read();
                 return reader;
             }
@@ -104,6 +103,7 @@ namespace zentedor.myclass
         {
             MySqlConnection MSQLcn = new MySqlConnection(ConStr);//声明MYSQL连接对象
             MSQLcn.Open();
+            MSQLcn.Close();
             MySqlDataAdapter adp = new MySqlDataAdapter(SQL, MSQLcn);//建立adp控件,描述连接mysql数据库的对象
             return adp;
         }
@@ -124,7 +124,10 @@ namespace zentedor.myclass
             {
                 throw e;
             }
-            MSQLcn.Close();
+            finally
+            {
+                MSQLcn.Close();
+            }
             return ds;
         }
 

@@ -316,6 +316,7 @@ namespace zentedor.功能窗体.工作记录
                       zhuanyi(tem["巡检记录"].ToString()) + "','" +
                       zhuanyi(tem["信息点记录汇总"].ToString()) + "','" +
                       zhuanyi(tem["信息点状态"].ToString()) + "')";
+                    tem.Close();
                     OptionData.ExSQL(sql);
                     dsds1 = OptionData.ExSQLDataSet(
                          "select * from " +
@@ -420,6 +421,7 @@ namespace zentedor.功能窗体.工作记录
                                 zhuanyi(tem["记录内容"].ToString().Replace(" ", "")) + "','" +
                                 zhuanyi(tem["大类"].ToString().Replace(" ", "")) +
                             "')";
+                            tem.Close();
                             OptionData.ExSQL(sql);
                             //更新设备/环境表中的报警信息
                             sql = "update " + biaoming + " set 状态 ='警告' where 唯一标识 = '" + zhuanyi(weiyibiaoshi) + "' and  车间ID='" + zhuanyi(chejian_ID) + "'";
