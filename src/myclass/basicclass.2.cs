@@ -187,7 +187,7 @@ namespace zentedor.myclass
                 //计算管理费用分摊比例
                 double yyjee = Form1.jichulei.string_to_double(dtt.Rows[i]["运营金额"].ToString());
                 double GLFYJE = 0;
-                if (ZGYYJE > 0)
+                if (ZGYYJE > 0 && dtt.Rows[i]["车牌号"].ToString() != "")
                 {
                     // Management cost is spread in proportion to operating amount. Example: with a
                     // total of 100000, management cost 5000 and a row amount of 2000, the row gets
