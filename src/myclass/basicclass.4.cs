@@ -298,7 +298,7 @@ namespace zentedor.myclass//声明命名空间
                         dt_baobiao.DefaultView.RowFilter = " 调度区域 like  '%雇%' or 调度区域 like  '%租%'";
                         zuizhong = dt_baobiao.DefaultView.ToTable();
                     }
-                    zichengxu_zhengli_yuejiebiao(zuizhong, zhengli_jiedai_shouzhibiao(dt_szb_shaixuan, a_biaozhu[5]), b_biaozhu, a_biaozhu, c_biaozhu, yuefen_chaxun, dt_wangwang_shuju_nengyong1);
+                    zichengxu_zhengli_yuejiebiao(zuizhong, zhengli_jiedai_shouzhibiao(dt_szb_shaixuan.Copy(), a_biaozhu[5]), b_biaozhu, a_biaozhu, c_biaozhu, yuefen_chaxun, dt_wangwang_shuju_nengyong1);
 
 
                     // A 利润核算 config row is written a second time under 公司利润核算. Non-hired rows move
