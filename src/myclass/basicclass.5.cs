@@ -164,6 +164,12 @@ namespace zentedor.myclass
             });
             DataTable dt_riqi = new DataTable();
             dt_riqi.Columns.Add("出车日期", Type.GetType("System.String"));
+            if (yuefen_chaxun == "21-08")
+            {
+                DataRow hang_chushi = dt_riqi.NewRow();
+                hang_chushi["出车日期"] = "21-07-31";
+                dt_riqi.Rows.Add(hang_chushi);
+            }
             for (int i = 1; i < tianshu + 1; i++)
             {
                 DataRow hang_riqi = dt_riqi.NewRow();
@@ -1006,11 +1012,11 @@ namespace zentedor.myclass
                         // made no trip is pooled. The pool is then spread by revenue over the
                         // area's waybills. Substring(0, 5) requires both dates to have at least 5
                         // characters.
-                        if (dt_quyu_zhejiu.Rows[j]["车牌号"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["头截止日期"].ToString().Replace(" ", "") != "" && string.Compare(dt_quyu_zhejiu.Rows[j]["头贷款日期"].ToString().Substring(0, 5), yuefen_chaxun) <= 0 && string.Compare(dt_quyu_zhejiu.Rows[j]["头截止日期"].ToString().Substring(0, 5), yuefen_chaxun) >= 0 && dt_temp.Select("车牌号  = '" + dt_quyu_zhejiu.Rows[j]["车牌号"].ToString().Replace(" ", "") + "'").Length == 0)
+                        if (dt_quyu_zhejiu.Rows[j]["车牌号"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["头截止日期"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["头贷款日期"].ToString().Replace(" ", "") != "" && string.Compare(dt_quyu_zhejiu.Rows[j]["头贷款日期"].ToString().Substring(0, 5), yuefen_chaxun) <= 0 && string.Compare(dt_quyu_zhejiu.Rows[j]["头截止日期"].ToString().Substring(0, 5), yuefen_chaxun) >= 0 && dt_temp.Select("车牌号  = '" + dt_quyu_zhejiu.Rows[j]["车牌号"].ToString().Replace(" ", "") + "'").Length == 0)
                         {
                             xianzhi_zhejiu += Form1.jichulei.string_to_double(dt_quyu_zhejiu.Rows[j]["车头折旧额"].ToString().Replace(" ", ""));
                         }
-                        if (dt_quyu_zhejiu.Rows[j]["挂号"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["挂截止日期"].ToString().Replace(" ", "") != "" && string.Compare(dt_quyu_zhejiu.Rows[j]["挂贷款日期"].ToString().Substring(0, 5), yuefen_chaxun) <= 0 && string.Compare(dt_quyu_zhejiu.Rows[j]["挂截止日期"].ToString().Substring(0, 5), yuefen_chaxun) >= 0 && dt_temp.Select("挂车号  = '" + dt_quyu_zhejiu.Rows[j]["挂号"].ToString().Replace(" ", "") + "'").Length == 0)
+                        if (dt_quyu_zhejiu.Rows[j]["挂号"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["挂截止日期"].ToString().Replace(" ", "") != "" && dt_quyu_zhejiu.Rows[j]["挂贷款日期"].ToString().Replace(" ", "") != "" && string.Compare(dt_quyu_zhejiu.Rows[j]["挂贷款日期"].ToString().Substring(0, 5), yuefen_chaxun) <= 0 && string.Compare(dt_quyu_zhejiu.Rows[j]["挂截止日期"].ToString().Substring(0, 5), yuefen_chaxun) >= 0 && dt_temp.Select("挂车号  = '" + dt_quyu_zhejiu.Rows[j]["挂号"].ToString().Replace(" ", "") + "'").Length == 0)
                         {
                             xianzhi_zhejiu += Form1.jichulei.string_to_double(dt_quyu_zhejiu.Rows[j]["挂车折旧额"].ToString().Replace(" ", ""));
                         }
