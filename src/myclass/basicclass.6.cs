@@ -257,10 +257,11 @@ namespace zentedor.myclass
                     }
                     dr["合计"] = double.Parse(Form1.jichulei.string_to_double(dr["合计"].ToString()).ToString("F0"));
 
-                    bizhong_heji += Form1.jichulei.string_to_double(dr["合计"].ToString());
-                    ziying_heji += hang_ziying;
-                    weigu_heji += hang_waigu;
-                    zulin_heji += hang_zulin;
+                    double fuhao = (strbiao[i] == "营业外收入" || strbiao[i] == "其他业务收入") ? -1 : 1;
+                    bizhong_heji += fuhao * Form1.jichulei.string_to_double(dr["合计"].ToString());
+                    ziying_heji += fuhao * hang_ziying;
+                    weigu_heji += fuhao * hang_waigu;
+                    zulin_heji += fuhao * hang_zulin;
 
                     dr["序号"] = xuhao;
                     dt.Rows.Add(dr);
@@ -391,7 +392,7 @@ namespace zentedor.myclass
                             dr["租赁费用占比"] = double.Parse(Form1.jichulei.string_to_double(dr["租赁费用占比"].ToString()).ToString("F1")) + "%";
                         }
                         // The subtotal's total is the sum of the rounded row totals since the last
-                        // profit row.
+                        // profit row, with other income subtracted.
                         dr["合计"] = bizhong_heji;
                         dt.Rows.Add(dr);
                         hangshu++;
