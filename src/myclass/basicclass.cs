@@ -100,7 +100,7 @@ namespace zentedor.myclass
                 if (byData != null && byData.Length > 0)
                 {
                     FileInfo info = new FileInfo(fileName);
-                    System.IO.FileStream fs = info.OpenWrite();
+                    System.IO.FileStream fs = info.Open(FileMode.Create, FileAccess.Write);
                     fs.Write(byData, 0, byData.Length);
                     fs.Close();
                     return true;
@@ -194,10 +194,6 @@ namespace zentedor.myclass
             excelApp.Application.Workbooks.Add(true);
             excelApp.Visible = true;
             int q = row_n + 5;
-            if (excelsheetset != "")
-            {
-                q = row_n + 4;
-            }
             foreach (DataColumn col in dataTable.Columns)
             {
                 num_s++;
@@ -408,7 +404,7 @@ namespace zentedor.myclass
                 // On error Excel is quit and its process killed, and the message is shown. The
                 // caller then gets the DataSet as it stood when the error happened.
                 ax.Quit();
-                if (ax != null) { Kill(ax); }
+                if (ax != null) { Kill(ax); ax = null; }
                 MessageBox.Show("excelchange()错误：     " + ex.Message);
             }
             if (ax != null) { Kill(ax); }
@@ -427,10 +423,11 @@ namespace zentedor.myclass
             // From row 2 down to the first empty cell in column A, columns 1, 5 and 7 to 10 are
             // rewritten as text by prefixing an apostrophe. Row 1 is left as the header. The
             // workbook is saved in place.
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
             try
             {
                 int i = 2;
-                Microsoft.Office.Interop.Excel.Application excelApp = new ApplicationClass();
+                excelApp = new ApplicationClass();
                 excelApp.Visible = false;
                 Microsoft.Office.Interop.Excel.Workbooks workbooks = excelApp.Workbooks;
                 Microsoft.Office.Interop.Excel.Workbook workbook = workbooks.Open(Path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -460,6 +457,7 @@ namespace zentedor.myclass
             }
             catch (Exception ex)
             {
+                if (excelApp != null) { Kill(excelApp); }
                 MessageBox.Show("excelchange()错误：     " + ex.Message);
             }
         }
@@ -493,6 +491,8 @@ namespace zentedor.myclass
             string shuju;
             Microsoft.Office.Interop.Excel.Application excelApp = new ApplicationClass();
             excelApp.Visible = false;
+            try
+            {
             Microsoft.Office.Interop.Excel.Workbooks workbooks = excelApp.Workbooks;
             Microsoft.Office.Interop.Excel.Workbook workbook = workbooks.Open(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             Microsoft.Office.Interop.Excel.Worksheet ws = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[sheetname];
@@ -510,7 +510,11 @@ namespace zentedor.myclass
             excelApp.Quit();
             System.GC.Collect(generation);
 
-            if (excelApp != null) { Kill(excelApp); }
+            }
+            finally
+            {
+                if (excelApp != null) { Kill(excelApp); }
+            }
             return shuju;
         }
 
