@@ -300,7 +300,7 @@ namespace eem.Tests
         [Fact]
         public void 基础信息维护_信息点的数值检查_超上限写报警()
         {
-            TestDb.Exec("insert into 表0699工作记录基础信息(唯一标识,名称,位置,车间ID,状态,巡检人员ID,信息点记录汇总,信息点状态,相关文档) values('T6-JC','T6泵','泵房','06990101','运转','^T6U^','压力★1★正常★0★2★MPa','正常','')");
+            TestDb.Exec("insert into 表0699工作记录基础信息(唯一标识,名称,位置,车间ID,状态,巡检人员ID,信息点记录汇总,信息点状态,相关文档) values('T6-JC','T6泵','泵房','06990101','运转','^T6U^','压力^温度★1^1★正常^正常★0^0★2^2★MPa^C','正常','')");
             var f = new 工作记录_基础信息_信息维护("T6-JC", "06990101");
             f.Show();
             var biao = (DataGridView)Qu(f, "dataGridView1");
@@ -310,11 +310,12 @@ namespace eem.Tests
             Dian(f, "button上传_Click");
             Assert.Contains("压力的巡检值不是数值，烦请检查！", tishi);
 
-            biao.Rows[0].Cells["巡检值"].Value = "3";
+            biao.Rows[0].Cells["巡检值"].Value = "1";
+            biao.Rows[1].Cells["巡检值"].Value = "3";
             Dian(f, "button上传_Click");
             Dian(f, "button是_Click");
             Assert.Equal("警告", TestDb.Scalar("select 状态 from 表0699工作记录基础信息 where 唯一标识='T6-JC'"));
-            Assert.Equal(1L, TestDb.Scalar("select count(*) from 基础表_报警信息汇总 where 公司ID='0699' and 编号='T6-JC'"));
+            Assert.Equal("温度：超上限", TestDb.Scalar("select group_concat(报警内容) from 基础表_报警信息汇总 where 公司ID='0699' and 编号='T6-JC'"));
         }
 
         [Fact]

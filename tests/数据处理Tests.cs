@@ -169,7 +169,8 @@ namespace eem.Tests
             Assert.Equal("合计", mingxi.Rows[0]["摘要"]);
             Assert.Equal(100.0, mingxi.Rows[0]["借方"]);
             Assert.Equal(40.0, mingxi.Rows[0]["贷方"]);
-            Assert.NotEmpty(mingxi.Select("摘要 like '小计_%'"));
+            // 每个科目1一行小计
+            Assert.Equal(2, mingxi.Select("摘要 like '小计_%'").Length);
             var wanglai = (DataTable)Qu(f, "dt_wanglaizhangyue_baobiao");
             Assert.Equal("总计", wanglai.Rows[0]["科目3"]);
             Assert.Equal(30.0, wanglai.Rows[0]["期初余额"]);
@@ -356,6 +357,23 @@ namespace eem.Tests
             Dian(f, "删除维修单ToolStripMenuItem_Click");
             Assert.Equal("补胎", TestDb.Scalar("select group_concat(维修内容) from 基础表_数据处理_基础订单_维修管理_远通 where 车辆牌照='T5车2'"));
             Assert.Equal(new[] { "补胎" }, Biao(f).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["维修内容"].Value.ToString()));
+        }
+
+        [Fact]
+        public void 维修管理_修改尿素行只撤销尿素匹配_再匹配维修费不加倍()
+        {
+            Yundan("", "T5000000003", "T5车3", "91-01-04", "空车出发时间='91-01-04 08:00', 卸货时间='91-01-06 10:00'");
+            TestDb.Exec("insert into 基础表_数据处理_基础订单_维修管理_远通(导入记录,修理日期,车辆牌照,维修地点,内部外部,工种,维修内容,总计维修费) values('91-01-09导入','91-01-05','T5车3','A厂','内部','尿素','加尿素','30'),('91-01-09导入','91-01-05','T5车3','A厂','内部','机修','换油','60')");
+            var f = Weixiu();
+            Huida(DialogResult.Yes);
+            Dian(f, "button_匹配_Click");
+            Dian(f, "button_查询_Click");
+            Dianji(f, Biao(f).Rows.Cast<DataGridViewRow>().First(r => r.Cells["工种"].Value.ToString() == "尿素").Index, "维修内容");
+            ((RichTextBox)Qu(f, "richTextBox_修改内容")).Text = "加尿素两次";
+            Dian(f, "button_修改_Click");
+            Assert.Contains("匹配T5000000003", TestDb.Scalar("select 导入记录 from 基础表_数据处理_基础订单_维修管理_远通 where 车辆牌照='T5车3' and 工种='机修'").ToString());
+            Dian(f, "button_匹配_Click");
+            Assert.Equal(60.0, TestDb.Scalar("select 内部维修费 from 基础表_数据处理_基础订单_远通 where 运单号='T5000000003'"));
         }
 
         static API比对 Api()
