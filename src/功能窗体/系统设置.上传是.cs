@@ -654,12 +654,12 @@ namespace zentedor.功能窗体
                     systemsetdt = OptionData.ExSQLDataSet("select sheetid,饥饿度分子,饥饿度分母,剩余计划量 from 基础表_运输计划_整理表", "基础表_运输计划_整理表").Tables[0];
                     for (int ii = 0; ii < systemsetdt.Rows.Count; ii++)
                     {
-                        double ssss = double.Parse(systemsetdt.Rows[ii]["饥饿度分子"].ToString());
-                        double mmmm = double.Parse(systemsetdt.Rows[ii]["饥饿度分母"].ToString());
+                        double fenzi = double.Parse(systemsetdt.Rows[ii]["饥饿度分子"].ToString());
+                        double fenmu = double.Parse(systemsetdt.Rows[ii]["饥饿度分母"].ToString());
                         double hkd = 9;
-                        if (mmmm > 0 && ssss > 0)
+                        if (fenmu > 0 && fenzi > 0)
                         {
-                            hkd = ssss / mmmm;
+                            hkd = fenzi / fenmu;
                         }
                         if (double.Parse(systemsetdt.Rows[ii]["剩余计划量"].ToString()) <= 20)
                         {

@@ -745,8 +745,8 @@ namespace zentedor.功能窗体.工作记录
         }
         private void button上传文档_Click(object sender, EventArgs e)
         {
-            string aaa = "^0.简介^1.技术^2.教育^3.管理^";
-            if (!aaa.Contains("^" + comboBox文档属性.Text.ToString() + "^"))
+            string wendangshuxing = "^0.简介^1.技术^2.教育^3.管理^";
+            if (!wendangshuxing.Contains("^" + comboBox文档属性.Text.ToString() + "^"))
             {
                 MessageBox.Show("烦请选择上传文档属性！");
                 return;

@@ -211,23 +211,23 @@ namespace zentedor.功能窗体.数据处理
                     var dt1 = OptionData.ExSQLDataSet("select 运单号,内部尿素,出车日期,内部尿素地点,已审核项目 from 基础表_数据处理_基础订单_远通   where 车牌号 = '" + zhuanyi_sql(dt.Rows[i]["车辆牌照"].ToString()) + "' and 空车出发时间 <=  '" + zhuanyi_sql(dt.Rows[i]["修理日期"].ToString()) + " 12:00' and  卸货时间 >  '" + zhuanyi_sql(dt.Rows[i]["修理日期"].ToString()) + " 12:00' order by 装货时间 ", "基础表_数据处理_基础订单_远通").Tables[0];
                     if (dt1.Rows.Count > 0 && !dt1.Rows[0]["已审核项目"].ToString().Contains("*财务*"))
                     {
-                        var ttt = Form1.jichulei.string_to_double(dt.Rows[i]["总计维修费"].ToString().Replace(" ", ""));
+                        var niaosufei = Form1.jichulei.string_to_double(dt.Rows[i]["总计维修费"].ToString().Replace(" ", ""));
 
                         // Urea is assigned, not added, so a second urea record for the same trip
                         // replaces the first amount.
-                        OptionData.ExSQL("update  基础表_数据处理_基础订单_远通 set  内部尿素 = '" + ttt + "', 内部尿素地点 = '" + zhuanyi_sql(dt.Rows[i]["维修地点"].ToString()) + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "'");
+                        OptionData.ExSQL("update  基础表_数据处理_基础订单_远通 set  内部尿素 = '" + niaosufei + "', 内部尿素地点 = '" + zhuanyi_sql(dt.Rows[i]["维修地点"].ToString()) + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "'");
                         // Only the 序号 '00' row of the expense table carries the trip total. && is
                         // MySQL's AND.
-                        OptionData.ExSQL("update  基础表_数据处理_基础订单_费用表_远通 set  内部尿素 = '" + ttt + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "' && 序号='00'");
+                        OptionData.ExSQL("update  基础表_数据处理_基础订单_费用表_远通 set  内部尿素 = '" + niaosufei + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "' && 序号='00'");
 
 
                         // This record format is load-bearing. Unmatch code takes the last 11
                         // characters before the first ★ as the waybill number. So 匹配 plus the
                         // waybill must end the first ★ segment, and waybill numbers are assumed to
                         // be 11 characters.
-                        var xxx1 = dt.Rows[i]["导入记录"].ToString() + "^" + DQriqi + "匹配" + dt1.Rows[0]["运单号"].ToString();
-                        OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '" + zhuanyi_sql(xxx1) + "' where sheetid ='" + zhuanyi_sql(dt.Rows[i]["sheetid"].ToString()) + "'");
-                        dt.Rows[i]["导入记录"] = xxx1;
+                        var daorujilu = dt.Rows[i]["导入记录"].ToString() + "^" + DQriqi + "匹配" + dt1.Rows[0]["运单号"].ToString();
+                        OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '" + zhuanyi_sql(daorujilu) + "' where sheetid ='" + zhuanyi_sql(dt.Rows[i]["sheetid"].ToString()) + "'");
+                        dt.Rows[i]["导入记录"] = daorujilu;
                     }
 
                 }
@@ -262,14 +262,14 @@ namespace zentedor.功能窗体.数据处理
                         OptionData.ExSQL("update  基础表_数据处理_基础订单_远通 set  内部维修费 = '" + double.Parse(double.Parse(dt1.Rows[0]["内部维修费"].ToString()).ToString("F2")) + "', 维修地点 = '" + zhuanyi_sql(dt.Rows[i]["维修地点"].ToString()) + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "'");
                         OptionData.ExSQL("update  基础表_数据处理_基础订单_费用表_远通 set  内部维修费 = '" + double.Parse(double.Parse(dt1.Rows[0]["内部维修费"].ToString()).ToString("F2")) + "' where 运单号 ='" + zhuanyi_sql(dt1.Rows[0]["运单号"].ToString()) + "' && 序号='00'");
 
-                        var xxx1 = dt.Rows[i]["导入记录"].ToString() + "^" + DQriqi + "匹配" + dt1.Rows[0]["运单号"].ToString();
+                        var daorujilu = dt.Rows[i]["导入记录"].ToString() + "^" + DQriqi + "匹配" + dt1.Rows[0]["运单号"].ToString();
                         if (bujilv == "不一致")
                         {
                             // Appended after ★ so that the waybill still ends the first segment.
-                            xxx1 = xxx1 + "★原地点：" + dt1.Rows[0]["维修地点"].ToString();
+                            daorujilu = daorujilu + "★原地点：" + dt1.Rows[0]["维修地点"].ToString();
                         }
-                        OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '" + zhuanyi_sql(xxx1) + "' where sheetid ='" + zhuanyi_sql(dt.Rows[i]["sheetid"].ToString()) + "'");
-                        dt.Rows[i]["导入记录"] = xxx1;
+                        OptionData.ExSQL("update  基础表_数据处理_基础订单_维修管理_远通 set  导入记录 = '" + zhuanyi_sql(daorujilu) + "' where sheetid ='" + zhuanyi_sql(dt.Rows[i]["sheetid"].ToString()) + "'");
+                        dt.Rows[i]["导入记录"] = daorujilu;
                     }
                 }
             }
