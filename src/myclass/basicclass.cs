@@ -224,8 +224,7 @@ namespace zentedor.myclass
                 // excelsheetset fields are separated by '★'. Field 0 is the title on row 1, field
                 // 3 is the last column to merge vertically, field 6 holds the header names, and
                 // field 7, when present, holds the group headers.
-                string[] excelsetstring = new string[15];
-                excelsetstring = excelsheetset.Split('★');
+                string[] excelsetstring = excelsheetset.Split('★');
                 excelApp.Cells[1, 1] = excelsetstring[0].ToString();
                 excelApp.Cells[2, 1] = baobiaoshijian;
 
@@ -236,10 +235,9 @@ namespace zentedor.myclass
                 excelApp.get_Range(excelApp.Cells[1, 1], excelApp.Cells[1, col_n]).Font.Bold = true;
                 excelApp.get_Range(excelApp.Cells[1, 1], excelApp.Cells[1, col_n]).Font.Size = 22;
 
-                string[] sectoritem = new string[1000];
                 // Header names in field 6 are split on '^' and overwrite the row 4 headers from
                 // column 1 on.
-                sectoritem = excelsetstring[6].ToString().Split('^');
+                string[] sectoritem = excelsetstring[6].ToString().Split('^');
                 for (int fa = 0; fa < sectoritem.Length; fa++)
                 {
                     excelApp.Cells[4, fa + 1] = sectoritem[fa];
@@ -278,15 +276,13 @@ namespace zentedor.myclass
                 // Only a layout with exactly eight fields carries the group header row.
                 if (excelsetstring.Length == 8)
                 {
-                    string[] sectorlineitem = new string[500];
                     // Groups are separated by '△' and each one is "title^start^span". For example,
                     // "A^2^3" puts A on row 3, column 3, merged across columns 3 to 5.
-                    sectorlineitem = excelsetstring[7].ToString().Split('△');
+                    string[] sectorlineitem = excelsetstring[7].ToString().Split('△');
                     int qd = 1;
                     for (int fa = 0; fa < sectorlineitem.Length; fa++)
                     {
-                        string[] sectorline = new string[6];
-                        sectorline = sectorlineitem[fa].ToString().Split('^');
+                        string[] sectorline = sectorlineitem[fa].ToString().Split('^');
                         int qd2 = Int32.Parse(sectorline[1].ToString()) + 1;
                         int dd = Int32.Parse(sectorline[1].ToString()) + Int32.Parse(sectorline[2].ToString());
                         excelApp.Cells[3, qd2] = sectorline[0].ToString();
@@ -590,8 +586,7 @@ namespace zentedor.myclass
             temp = temp.Replace("$;", "^");
             temp = temp.Remove(temp.Length - 1, 1);
             char[] c = { '^' };
-            string[] s = new string[500];
-            s = temp.Split(c);
+            string[] s = temp.Split(c);
             // This is a swap sort that puts each larger name first, so "A^B" comes out as "B^A".
             for (int i = 0; i < s.Length - 1; i++)
             {

@@ -1322,8 +1322,7 @@ namespace zentedor.功能窗体
                                 break;
                             }
                         }
-                        string[] account = new string[5];
-                        account = systemsetdt.Rows[i]["账号"].ToString().Replace(" ", "").Replace(" ", "").Split('@');
+                        string[] account = systemsetdt.Rows[i]["账号"].ToString().Replace(" ", "").Replace(" ", "").Split('@');
                         string lianxifangshi = "岗位：" + systemsetdt.Rows[i]["岗位"].ToString().Replace(" ", "") + "\r\n办公电话：" + systemsetdt.Rows[i]["办公电话"].ToString().Replace(" ", "") + "\r\n移动电话：" + systemsetdt.Rows[i]["移动电话"].ToString().Replace(" ", "") + "\r\n手机小号：" + systemsetdt.Rows[i]["手机小号"].ToString().Replace(" ", "") + "\r\n传真：" + systemsetdt.Rows[i]["传真"].ToString().Replace(" ", "") + "\r\n邮箱：" + systemsetdt.Rows[i]["账号"].ToString().Replace(" ", "") + "\r\n地址：" + systemsetdt.Rows[i]["地址"].ToString().Replace(" ", "") + "\r\n邮编：" + systemsetdt.Rows[i]["邮编"].ToString().Replace(" ", "");
                         if (ds.Tables[0].Select("账号 = '" + account[0] + "'").Length > 0)
                         {

@@ -353,7 +353,7 @@ namespace zentedor.功能窗体.子窗体
         private void zedGraphControl用途_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // The string[,] is passed as object[,] through array covariance.
-            图形放大 图形 = new 图形放大((object[,])tuxingshujv_yongtu, "产品用途统计图");
+            图形放大 图形 = new 图形放大(tuxingshujv_yongtu, "产品用途统计图");
                 图形.Show();
         }
         private void button利润贡献率测试_Click(object sender, EventArgs e)

@@ -97,7 +97,6 @@ namespace zentedor.功能窗体.数据处理
             double double_jiefang, double_daifang;
             TreeNode treeNode1 = new TreeNode();
             TreeNode treeNode2 = new TreeNode();
-            treeNode2 = new TreeNode();
             treeNode2.Text = "财务管理";
             treeNode2.Tag = "财务管理";
             // Every filter below goes through the one DefaultView of dt_yuejiesst_baobiao. Each
