@@ -301,10 +301,6 @@ namespace zentedor.功能窗体.首页窗体
         {
             // Spaces are stripped before comparing, so padded grid text still matches. The upload
             // forms open only once a product is picked.
-            if (e.RowIndex < 0)
-            {
-                return;
-            }
             if (dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Replace(" ", "") == "信息上传" && ProductInfo.Treeviewjibie != "100")
             {
                 产品_信息上传 produ_信息上传 = new 产品_信息上传(cellmouse, ProductInfo);
