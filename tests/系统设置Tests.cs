@@ -202,7 +202,7 @@ namespace eem.Tests
         {
             Xie("系统设置.xlsx", "组织机构编码", "机构编码,机构名称,窗体内容", "97,测试公司,", "9701,测试分公司,", "970101,测试工厂,", "97010101,测试车间,");
             Xie("系统设置.xlsx", "用户信息", "单位编码,单位名称,用户名,账号,岗位,办公电话,移动电话,手机小号,传真,地址,邮编,工作动态浏览权限,产品浏览权限,系统权限",
-                "97010101,测试车间,测试新人,test_3_xin@x.cn,,,,,,,,^,^,^");
+                "97010101,测试车间,O'Neil,test_3_xin@x.cn,,,,,,,,^,^,^", "97010101,测试车间,旧人,test_3_jiu@x.cn,,,,,,,,^,^,^车间管理员^");
             Xie("系统设置.xlsx", "资源库", "一级业务,二级业务,三级业务,四级业务,五级业务,六级业务,七级业务,八级业务,备注,权限,权限编码,排序", "test_3,甲,乙,丙,丁,戊,己,庚,,^,01,1");
             Xie("系统设置.xlsx", "工作动态窗口设置", "单位编码,单位名称,窗体名称,窗口名称,窗口内容,窗体内容,录入部门", "9701,测试分公司,产品,文本窗口1,内容一,产品窗,部门");
             Xie("系统设置.xlsx", "树视图_工作管理设置", "单位编码,单位名称,树视图内容,第一级名称,第二级名称,第三级名称,第一级编码,第二级编码,第三级编码,显示顺序,唯一标识,提醒日期,保密等级,报表名称,固定列名",
@@ -210,6 +210,8 @@ namespace eem.Tests
             Xie("系统设置.xlsx", "树视图_报表设置", "单位编码,单位名称,树视图内容,第一级名称,第二级名称,第三级名称,第一级编码,第二级编码,第三级编码", "9701,测试分公司,报表,一级,二级,三级,01,0101,");
             Xie("上传报表.xlsx", "财务表_树视图", "科目1,科目2,科目3,科目4", "资产,现金,,");
             var f = Xin("test_3_admin", "^公司管理员^", "9701");
+            Yonghu("test_3_jiu", "^");
+            Huida(DialogResult.OK);
             foreach (string an in new[] { "button机构编码设置_Click", "button用户信息设置_Click", "button资源库设置_Click", "button文本窗口设置_Click", "树视图_工作记录上传_Click", "树视图_报表上传_Click" })
             {
                 Dian(f, an);
@@ -221,9 +223,15 @@ namespace eem.Tests
             Assert.Equal(1L, TestDb.Scalar("select count(*) from information_schema.tables where table_schema='eem' and table_name='表_工作记录_基础信息信息点_97010101'"));
             Assert.Equal(4L, TestDb.Scalar("select count(*) from information_schema.tables where table_schema='eem' and table_name like '表9701%' and table_name not like '表97010101%'"));
             Assert.Equal("D41D8CD98F0B24E980998ECF8427E", TestDb.Scalar("select 密码 from 基础表用户信息 where 账号='test_3_xin' and 公司编码='9701' and 工厂编码='970101'"));
+            Assert.Equal("O'Neil", TestDb.Scalar("select 用户名 from 基础表用户信息 where 账号='test_3_xin'"));
+            Assert.Equal("^车间管理员^", TestDb.Scalar("select 系统权限 from 基础表用户信息 where 账号='test_3_jiu' and 车间编码='97010101' and 联系方式 like '%test_3_jiu@x.cn%'"));
             Assert.Equal(8L, TestDb.Scalar("select count(*) from 基础表_资源库 where 一级业务='test_3'"));
             Assert.Equal("内容一", TestDb.Scalar("select 窗口内容 from 表9701文本窗口 where 窗口名称='文本窗口1'"));
             Assert.Equal(1L, TestDb.Scalar("select count(*) from 文本窗口设置 where 单位编码='9701'"));
+            Xie("系统设置.xlsx", "工作动态窗口设置", "单位编码,单位名称,窗体名称,窗口名称,窗口内容,窗体内容,录入部门", "9701,测试分公司,产品,文本窗口1,内容一,产品窗,新部门");
+            Dian(f, "button文本窗口设置_Click");
+            Dian(f, "button上传是_Click");
+            Assert.Equal("新部门", TestDb.Scalar("select 录入部门 from 文本窗口设置 where 单位编码='9701'"));
             Assert.Equal(2L, TestDb.Scalar("select count(*) from 树视图_工作记录 where 单位编码='9701'"));
             Assert.Equal(1L, TestDb.Scalar("select count(*) from 树视图_报表 where 单位编码='9701'"));
             Huida(DialogResult.OK);

@@ -27,12 +27,17 @@ namespace zentedor.myclass
         public ClassOptionData()
         {
         }
-        public bool ExSQL(string SQLString)
+        //canshu依次对应SQL里的@p0、@p1……
+        public bool ExSQL(string SQLString, params object[] canshu)
         {
             using (MySqlConnection cn = new MySqlConnection(ConStr))
             {
                 using (MySqlCommand cmd = new MySqlCommand(SQLString, cn))
                 {
+                    for (int i = 0; i < canshu.Length; i++)
+                    {
+                        cmd.Parameters.AddWithValue("@p" + i.ToString(), canshu[i]);
+                    }
                     try
                     {
                         cn.Open();
@@ -108,7 +113,7 @@ namespace zentedor.myclass
             return adp;
         }
         //tablename里面放的什么内容并不重要，
-        public DataSet ExSQLDataSet(string SQL, string tablename)
+        public DataSet ExSQLDataSet(string SQL, string tablename, params object[] canshu)
         {
             DataSet ds = new DataSet();//建立dataset对象
             MySqlConnection MSQLcn = new MySqlConnection(ConStr);//声明MYSQL连接对象
@@ -117,6 +122,10 @@ namespace zentedor.myclass
                 MSQLcn.Open();
                 //打开连接
                 MySqlDataAdapter adp = new MySqlDataAdapter(SQL, MSQLcn);//建立adp控件,描述连接mysql数据库的对象
+                for (int i = 0; i < canshu.Length; i++)
+                {
+                    adp.SelectCommand.Parameters.AddWithValue("@p" + i.ToString(), canshu[i]);
+                }
                 MySqlCommandBuilder sqlsr = new MySqlCommandBuilder(adp);//建立更新时自动生成命令对象，必需的
                 adp.Fill(ds, "tablename");//DataSet中的名称
             }
