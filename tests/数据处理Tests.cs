@@ -206,6 +206,11 @@ namespace eem.Tests
             Xie("上传报表.xlsx", "资金日报表", tou, "91-02-03,T5区,运费,1,0,0,收入,运费,,,,", "91-02-04,T5区,借款,0,50,0,往来账,T5客户, ,,,");
             Dian(f, "button导入月收支明细_Click");
             Assert.Equal(1000.0, TestDb.Scalar("select 借方 from 基础表_数据处理_财务表_收支明细 where 日期='91-02-03'"));
+            // 表头有表里没有的列：插入失败，该月原有的记录不删
+            File.Delete(Path.Combine(mulu, "上传报表.xlsx"));
+            Xie("上传报表.xlsx", "资金日报表", tou.Replace("备注", "附注"), "91-02-05,T5区,运费,1,0,0,收入,运费,,,,");
+            Dian(f, "button导入月收支明细_Click");
+            Assert.Equal(2L, TestDb.Scalar("select count(*) from 基础表_数据处理_财务表_收支明细 where 日期 like '91-02%'"));
         }
 
         [Fact]

@@ -847,7 +847,11 @@ namespace zentedor.功能窗体.数据处理
                 if (MessageBox.Show("注意：上传过程中将删除以前传的该月所有记录！本次选择后将上传！", "请选择", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Deleting first lets a re-import replace the month instead of adding to it.
-                    OptionData.ExSQL(" delete from 基础表_数据处理_财务表_收支明细   where   日期 like '%" + MySqlHelper.EscapeString(dataTable.Rows[0]["日期"].ToString().Substring(0, 5).Substring(0, 5)) + "%' ");
+                    // The delete and the inserts run in one transaction, so a failed insert keeps the month's old rows.
+                    MySqlConnection cn = new MySqlConnection(OptionData.ConStr);
+                    cn.Open();
+                    MySqlTransaction shiwu = cn.BeginTransaction();
+                    new MySqlCommand(" delete from 基础表_数据处理_财务表_收支明细   where   日期 like '%" + MySqlHelper.EscapeString(dataTable.Rows[0]["日期"].ToString().Substring(0, 5).Substring(0, 5)) + "%' ", cn, shiwu).ExecuteNonQuery();
                     string str = "";//产生插入的条件语句
                     for (int int_i = 0; int_i < dataTable.Columns.Count; int_i++)
                     {
@@ -880,15 +884,21 @@ namespace zentedor.功能窗体.数据处理
                     {
                         for (int int_i = 0; int_i < dataTable.Rows.Count; int_i++)
                         {
-                            // One statement per row. An exception ends the loop and is rethrown,
-                            // and the rows inserted so far remain.
-                            OptionData.ExSQL("insert into 基础表_数据处理_财务表_收支明细(" + str.Substring(2, str.Length - 2) + "`) values (" + str1[int_i]);
+                            // One statement per row. An exception ends the loop and rolls back the
+                            // delete and the rows inserted so far.
+                            new MySqlCommand("insert into 基础表_数据处理_财务表_收支明细(" + str.Substring(2, str.Length - 2) + "`) values (" + str1[int_i], cn, shiwu).ExecuteNonQuery();
                         }
+                        shiwu.Commit();
                         MessageBox.Show("上传成功！");
                     }
                     catch (Exception)
                     {
-                        throw;
+                        shiwu.Rollback();
+                        MessageBox.Show("上传失败，该月原有记录未改动，烦请检查！");
+                    }
+                    finally
+                    {
+                        cn.Close();
                     }
                 }
             }
