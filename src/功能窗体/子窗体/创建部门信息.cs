@@ -480,6 +480,17 @@ namespace zentedor.功能窗体.子窗体
                 //单个界面发送单个信息
                 udpsocket.Send(ip, Convert.ToInt32(port), new ClassSerializers().SerializeBinary(cm).ToArray());
             }
+            else
+            {
+                //超过1024字节的分段发送，同一个msgID：第一段Start，中间Sending，最后一段End
+                for (int i = 0; i < data.Length; i += 1024)
+                {
+                    cm.sendState = i == 0 ? SendState.Start : (i + 1024 >= data.Length ? SendState.End : SendState.Sending);
+                    cm.Data = new byte[Math.Min(1024, data.Length - i)];
+                    Array.Copy(data, i, cm.Data, 0, cm.Data.Length);
+                    udpsocket.Send(ip, Convert.ToInt32(port), new ClassSerializers().SerializeBinary(cm).ToArray());
+                }
+            }
 
         }
 
