@@ -152,6 +152,15 @@ namespace eem.Tests
             string lujing = Baocun();
             Assert.Equal("附件内容", File.ReadAllText(lujing));
             File.Delete(lujing);
+
+            // 同一文件的下载窗口还开着：只提示请等候，不关它，也不报下载失败
+            var zhengzai = new FTP上传下载窗口("T6没有.txt", Path.Combine(mulu, "T6没有.txt"), "下载") { Tag = "linshichuzhijobfile//0699//T6-1//T6附件.txt" };
+            zhengzai.Show();
+            tishi = "";
+            Dian(f, "rowMergeView日常管理相关文件_CellMouseClick", Hang(0, 0));
+            Assert.Contains("正在下载，请等候！", tishi);
+            Assert.DoesNotContain("下载失败", tishi);
+            Assert.False(zhengzai.IsDisposed);
         }
 
         [Fact]

@@ -628,6 +628,7 @@ namespace zentedor.功能窗体.工作记录
                     if (Fto != null)
                     {
                         MessageBox.Show("正在上传，请等候！");
+                        return;
                     }
                     else
                     {

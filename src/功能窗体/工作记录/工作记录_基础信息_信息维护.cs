@@ -900,6 +900,7 @@ namespace zentedor.功能窗体.工作记录
                             if (上传 != null)
                             {
                                 MessageBox.Show("正在上传，请等候！");
+                                continue;
                             }
                             else
                             {                                     

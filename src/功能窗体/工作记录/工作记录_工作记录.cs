@@ -679,6 +679,7 @@ namespace zentedor.功能窗体.工作记录
                         if (form1 != null)
                         {
                             MessageBox.Show("正在下载，请等候！");
+                            return;
                         }
                         else
                         {

@@ -435,6 +435,7 @@ namespace zentedor.功能窗体.数据处理
                     if (ftp != null)
                     {
                         MessageBox.Show("正在上传，请等候！");
+                        return;
                     }
                     else
                     {
@@ -553,7 +554,7 @@ namespace zentedor.功能窗体.数据处理
                 if (ftp != null)
                 {
                     MessageBox.Show("正在下载，请等候！");
-
+                    return;
                 }
                 else
                 {
