@@ -169,14 +169,16 @@ namespace eem.Tests
         [Fact]
         public void 战略客户_查询出客户表和图_提货均衡值按五段计算()
         {
-            TestDb.Exec("insert into 基础表_销售价格(产品编码,销售价格,开始日期,销售单位) values('T4P001',8000,'2017.03.01','zenmerix')");
-            TestDb.Exec("insert into 基础表_销售交货单_客户统计(产品编码,交货数量,发货日期,销售组织,产品大类,结算单位,月份) values('T4P001',300,'2019.03.02','zenmerix','合成树脂','galrerix T4','2019.03')");
+            TestDb.Exec("insert into 基础表_销售价格(产品编码,销售价格,开始日期,销售单位) values('T4P001',8000,'2019.03.02','zenmerix')");
+            TestDb.Exec("insert into 基础表_销售交货单_客户统计(产品编码,交货数量,发货日期,销售组织,产品大类,结算单位,月份) values('T4P001',300,'2019.03.02','zenmerix','合成树脂','galrerix T4','2019.03'),('T4P001',200,'2019.09.02','zenmerix','合成树脂','galrerix T4','2019.09')");
             try
             {
                 var zhanlue = new 产品_战略客户();
                 zhanlue.Show();
+                ((DateTimePicker)Qu(zhanlue, "dateTimePicker开始日期")).Value = new DateTime(2019, 1, 1);
+                ((DateTimePicker)Qu(zhanlue, "dateTimePicker结束日期")).Value = new DateTime(2019, 7, 1);
                 Diao(zhanlue, "button查询_Click", null, EventArgs.Empty);
-                Assert.EndsWith("' and  '" + DateTime.Now.ToString("yyyy.MM"), Form1.kehufenxiriqi);
+                Assert.Equal("2019.01' and  '2019.07", Form1.kehufenxiriqi);
                 var biao = (DataTable)((DataGridView)Qu(zhanlue, "rowMergeView1")).DataSource;
                 Assert.Equal(300d, biao.Select("客户名称='galrerix T4'")[0]["对标产品销量"]);
 

@@ -79,7 +79,7 @@ namespace zentedor.功能窗体.子窗体
             #endregion
             #region 查询价格表
             string wheretiaojian;
-            dscpjage = OptionData.ExSQLDataSet("  select 产品编码, 销售价格, 开始日期 from 基础表_销售价格 where  开始日期 between "+ " '"+ "2017.01.01" + "' and '"+"2017.12.31" + "' and  销售单位 like '%zenmerix%' order by 开始日期 ", "基础表_销售价格");
+            dscpjage = OptionData.ExSQLDataSet("  select 产品编码, 销售价格, 开始日期 from 基础表_销售价格 where  开始日期 between @p0 and @p1 and  销售单位 like '%zenmerix%' order by 开始日期 ", "基础表_销售价格", dateTimePicker开始日期.Text + ".01", dateTimePicker结束日期.Text + ".31");
             DataTable dt1 = dscpjage.Tables[0].DefaultView.ToTable(true, new string[] { "产品编码" });
             wheretiaojian = "(";
             for (int i = 0; i < dt1.Rows.Count; i++)
@@ -88,17 +88,16 @@ namespace zentedor.功能窗体.子窗体
                 
             }
             // Cuts the trailing "or " and closes the bracket. Codes A and B give "( 产品编码='A' or
-            // 产品编码='B' )". At least one price row is needed; with none the string is only "(" and
-            // Substring is given a negative length.
-            wheretiaojian = wheretiaojian.ToString().Substring(0, wheretiaojian.Length - 3)+ ")";
+            // 产品编码='B' )". A range without price rows keeps no delivery row.
+            wheretiaojian = dt1.Rows.Count == 0 ? "(false)" : wheretiaojian.ToString().Substring(0, wheretiaojian.Length - 3)+ ")";
             #endregion
             #region 获取月份
             string sql各月需求;
-            sql各月需求 = "  select * from 基础表_销售交货单_客户统计 where 月份 between "+" '"+"2019.01"+"'" + " and '"+"2019.12"+ "' and  销售组织 like '%zenmerix%'"
+            sql各月需求 = "  select * from 基础表_销售交货单_客户统计 where 月份 between @p0 and @p1 and  销售组织 like '%zenmerix%'"
                 + " and ( 结算单位 like '%galrerix%' or 结算单位 like '%elronix%' or 结算单位 like '%quatenix%'"
                 +" or 结算单位 like '%pelletia%' or 结算单位 like '%zalvodex%' or 结算单位 like '%quavolin%' ) and 产品大类='合成树脂'  "
                 + " order by 发货日期 ";
-            DataTable 日期统计 = OptionData.ExSQLDataSet(sql各月需求, "基础表_销售交货单_客户统计").Tables[0];
+            DataTable 日期统计 = OptionData.ExSQLDataSet(sql各月需求, "基础表_销售交货单_客户统计", dateTimePicker开始日期.Text, dateTimePicker结束日期.Text).Tables[0];
             DataTable Dt手机号 = 日期统计.DefaultView.ToTable(true, new string[] { "结算单位" });
             // Distinct months keep first-seen order, and the query sorts by 发货日期, so labels run in
             // delivery order. Every customer pane uses this same month list, so x positions line
