@@ -126,6 +126,16 @@ namespace eem.Tests
             Assert.IsType<产品_客户台账>(panel.Controls[0]);
             Diao(shouye, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(1, 1));
             Assert.Contains("旧文本", ((产品_文本窗口)panel.Controls[0]).richTextBox1.Text);
+
+            // 对标产品：点它时重建树，不为它开文本窗口；再选节点时不重建树
+            TestDb.Exec("update 基础表产品信息 set 对标产品='T4对标' where 产品编码='T4P001'");
+            int geshu = panel.Controls.Count;
+            Diao(shouye, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(1, 0));
+            TreeNode duibiao = shu.Nodes.Cast<TreeNode>().Single(n => n.Text == "T4树脂");
+            shu.SelectedNode = duibiao.Nodes[0];
+            Diao(shouye, "treeView1_AfterSelect", null, new TreeViewEventArgs(duibiao.Nodes[0]));
+            Assert.Same(duibiao, shu.Nodes.Cast<TreeNode>().Single(n => n.Text == "T4树脂"));
+            Assert.Equal(geshu, panel.Controls.Count);
         }
 
         [Fact]

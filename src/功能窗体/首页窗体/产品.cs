@@ -99,7 +99,7 @@ namespace zentedor.功能窗体.首页窗体
             ProductInfo = new zentedor.myclass.ClassProductInfo();
             ProductInfo = treeView1.SelectedNode.Tag as zentedor.myclass.ClassProductInfo;
             #endregion
-            if (cellmouse == "全部产品")
+            if (cellmouse == "全部产品" || cellmouse == "对标产品")
             {
                 return;
             }
@@ -132,6 +132,7 @@ namespace zentedor.功能窗体.首页窗体
                 {
                     treeView1.Nodes[i].Expand();
                 }
+                return;
             }
 
             // "100" means no tree node has been picked yet. The functions below need a product, so
