@@ -14,6 +14,14 @@ namespace eem.Tests
         }
 
         [Fact]
+        public void ExSQLExecute_没有行时为空_出错时报错()
+        {
+            var od = new zentedor.myclass.ClassOptionData();
+            Assert.Equal("", od.ExSQLExecute("select 账号 from 基础表用户信息 where 1=0"));
+            Assert.ThrowsAny<System.Exception>(() => od.ExSQLExecute("select 账号 from 没有这个表"));
+        }
+
+        [Fact]
         public void string_to_double_空值和非数值为0()
         {
             Assert.Equal(12.5, Form1.jichulei.string_to_double("12.5"));

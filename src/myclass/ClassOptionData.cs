@@ -63,11 +63,12 @@ namespace zentedor.myclass
                 using (MySqlCommand cmd = new MySqlCommand(SQLStr, conn))
                 {
                     conn.Open();
-                    strRes = cmd.ExecuteScalar().ToString();
+                    strRes = Convert.ToString(cmd.ExecuteScalar());
                 }
             }
             catch (Exception e)
             {
+                throw e;
             }
             return strRes;
         }
