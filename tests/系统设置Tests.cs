@@ -245,7 +245,7 @@ namespace eem.Tests
             TestDb.Exec("insert into 基础表_全部产品信息(产品大类,产品中类,产品编码,产品名称,生产企业,直销率分类,沈阳业务处) values('合成树脂','聚乙烯','T3P1','聚乙烯','测试石化','合成树脂','测试处')");
             Xie("系统设置.xlsx", "BW销售分析", "销售量,物料,销售大区,产品品名,生产企业,规格牌号,等级,产品大类,销售组织,日历日,客户,客户属性,销售单价",
                 "10,T3P1,东北,聚乙烯,测试石化,7042,优级,合成树脂,东北化工销售公司,2099/1/5,test_3客户,直供用户,8000", "5,,,,,,,,,2099/1/6,,,8000");
-            Xie("系统设置.xlsx", "配置计划", "产品编号,产品描述,销售大区,产品品名,生产企业,规格型号,等级,当月配置计划量,月累计买断量,日累计买断量,买断比例%", "T3P1,,东北,,,,,100,30,5,10", "T3P2,,东北,,,,,50,10,,");
+            Xie("系统设置.xlsx", "配置计划", "产品编号,产品描述,销售大区,产品品名,生产企业,规格型号,等级,当月配置计划量,月累计买断量,日累计买断量,买断比例%", "T3P1,袋装\\散装,东北,,,,,100,30,5,10", "T3P2,,东北,,,,,50,10,,");
             Xie("上传报表.xlsx", "有机化工产品罐存_基础表_设置", string.Join(",", Enumerable.Range(0, 27).Select(i => "列" + i)), string.Join(",", Enumerable.Range(0, 27).Select(i => i == 1 ? "生产企业" : "")));
             Xie("流通费用测算.xlsx", "流通费类型", "属性,装运条件,序号,费用名称,运费不可抵税标识", "固体,汽运,1,test_3运费,是");
             var f = Xin("test_3_admin", "^公司管理员^");
@@ -261,7 +261,7 @@ namespace eem.Tests
             Dian(f, "button上传是_Click");
             Assert.Equal(1L, TestDb.Scalar("select count(*) from 基础表_流通费用_费用类型 where 费用名称='test_3运费'"));
             Dian(f, "button上传配置计划_Click");
-            Assert.Equal("70^聚乙烯", TestDb.Scalar("select concat(配置量,'^',产品品名) from 基础表_配置计划 where 产品编码='T3P1'"));
+            Assert.Equal("70^聚乙烯^袋装\\散装", TestDb.Scalar("select concat(配置量,'^',产品品名,'^',产品描述) from 基础表_配置计划 where 产品编码='T3P1'"));
             // 买断比例空着按0
             Assert.Equal("40^0", TestDb.Scalar("select concat(配置量,'^',买断比例) from 基础表_配置计划 where 产品编码='T3P2'"));
         }

@@ -58,7 +58,7 @@ namespace zentedor.功能窗体
                     MessageBox.Show("车间编码不正确，烦请检查，谢谢！");
                     return;
                 }
-                DataSet dtplant = optionclass.ExSQLDataSet("select * from 基础表组织机构编码  where 机构编码=  '" + excelplantID.Replace("'", "''") + "' ", "基础表组织机构编码");
+                DataSet dtplant = optionclass.ExSQLDataSet("select * from 基础表组织机构编码  where 机构编码=  @p0 ", "基础表组织机构编码", excelplantID);
 
                 if (dtplant.Tables[0].Rows.Count == 0)
                 {
@@ -78,8 +78,8 @@ namespace zentedor.功能窗体
                     return;
                 }
                 dm = new DataSet();
-                str = "select * from 基础表excel设置 where 车间编码='" + excelplantID.Replace("'", "''") + "' and 表名称='" + dtexcelset.Rows[0][1].ToString().Replace(" ", "").Replace("'", "''") + "'order by sheetid";
-                dm = optionclass.ExSQLDataSet(str, " 基础表excel设置");
+                str = "select * from 基础表excel设置 where 车间编码=@p0 and 表名称=@p1 order by sheetid";
+                dm = optionclass.ExSQLDataSet(str, " 基础表excel设置", excelplantID, dtexcelset.Rows[0][1].ToString().Replace(" ", ""));
                 // An existing definition only produces a warning. The text is kept in yijianshuom
                 // so it also shows in the confirmation box.
                 if (dm.Tables[0].Rows.Count != 0)

@@ -101,41 +101,8 @@ namespace zentedor.功能窗体
                                 {
                                     num5 = Convert.ToDouble(dataTable.Rows[counter]["买断比例%"].ToString());
                                 }
-                                object[] array = new object[29];
-                                array[0] = "insert into 基础表_配置计划(产品编码, 产品描述, 销售组织, 配置量, 产品大类, 产品中类,  产品品名,生产企业,等级,规格牌号, 当月配置计划量, 日买断量, 月买断量, 买断比例) values( '";
-                                array[1] = EscapeSql(dataTable.Rows[counter]["产品编号"].ToString().Replace(" ", ""));
-                                array[2] = "','";
-                                array[3] = EscapeSql(dataTable.Rows[counter]["产品描述"].ToString().Replace(" ", ""));
-                                array[4] = "','";
-                                array[5] = EscapeSql(dataTable.Rows[counter]["销售大区"].ToString().Replace(" ", ""));
-                                array[6] = "','";
-                                // Numbers are joined through ToString with the current culture and
-                                // written as quoted literals, so the database converts them from
-                                // text.
-                                array[7] = num;
-                                array[8] = "','";
-                                array[9] = EscapeSql(product_dalei);
-                                array[10] = "','";
-                                array[11] = EscapeSql(product_zhonglei);
-                                array[12] = "','";
-                                array[13] = EscapeSql(product_pinming);
-                                array[14] = "','";
-                                array[15] = EscapeSql(chanpin_qiye);
-                                array[16] = "','";
-                                array[17] = EscapeSql(chanpin_dengji);
-                                array[18] = "','";
-                                array[19] = EscapeSql(chanpin_guigepaihao);
-                                array[20] = "','";
-                                array[21] = num2;
-                                array[22] = "','";
-                                array[23] = num4;
-                                array[24] = "','";
-                                array[25] = num3;
-                                array[26] = "','";
-                                array[27] = num5;
-                                array[28] = "')";
-                                string sql = string.Concat(array);
-                                OptionData.ExSQL(sql);
+                                string sql = "insert into 基础表_配置计划(产品编码, 产品描述, 销售组织, 配置量, 产品大类, 产品中类,  产品品名,生产企业,等级,规格牌号, 当月配置计划量, 日买断量, 月买断量, 买断比例) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13)";
+                                OptionData.ExSQL(sql, dataTable.Rows[counter]["产品编号"].ToString().Replace(" ", ""), dataTable.Rows[counter]["产品描述"].ToString().Replace(" ", ""), dataTable.Rows[counter]["销售大区"].ToString().Replace(" ", ""), num, product_dalei, product_zhonglei, product_pinming, chanpin_qiye, chanpin_dengji, chanpin_guigepaihao, num2, num4, num3, num5);
                             }
                         }
                     }
@@ -180,34 +147,10 @@ namespace zentedor.功能窗体
                                 {
                                     if (dataTable.Rows[counter_to][array2[i].ToString()].ToString().Replace(" ", "") != "")
                                     {
-                                        object[] array3 = new object[23];
-                                        array3[0] = "insert into 基础表_配置计划(产品编码, 产品描述, 月份, 销售组织, 配置量, 产品大类, 产品中类, 产品品名,生产企业,等级,规格牌号) values( '";
-                                        array3[1] = EscapeSql(dataTable.Rows[counter_to]["产品编号"].ToString().Replace(" ", ""));
-                                        array3[2] = "','";
-                                        array3[3] = EscapeSql(dataTable.Rows[counter_to]["产品描述"].ToString().Replace(" ", ""));
-                                        array3[4] = "','";
-                                        array3[5] = EscapeSql(dataTable.Rows[counter_to]["月份"].ToString().Replace(" ", ""));
-                                        array3[6] = "','";
-                                        array3[7] = array2[i].ToString();
-                                        array3[8] = "','";
-                                        array3[9] = Convert.ToDouble(dataTable.Rows[counter_to][array2[i].ToString()].ToString());
-                                        array3[10] = "','";
                                         // In this layout the categories always come from the
                                         // sheet, even when the master data matched.
-                                        array3[11] = EscapeSql(dataTable.Rows[counter_to]["产品大类"].ToString().Replace(" ", ""));
-                                        array3[12] = "','";
-                                        array3[13] = EscapeSql(dataTable.Rows[counter_to]["产品中类"].ToString().Replace(" ", ""));
-                                        array3[14] = "','";
-                                        array3[15] = EscapeSql(product_pinming);
-                                        array3[16] = "','";
-                                        array3[17] = EscapeSql(chanpin_qiye);
-                                        array3[18] = "','";
-                                        array3[19] = EscapeSql(chanpin_dengji);
-                                        array3[20] = "','";
-                                        array3[21] = EscapeSql(chanpin_guigepaihao);
-                                        array3[22] = "')";
-                                        string sql2 = string.Concat(array3);
-                                        OptionData.ExSQL(sql2);
+                                        string sql2 = "insert into 基础表_配置计划(产品编码, 产品描述, 月份, 销售组织, 配置量, 产品大类, 产品中类, 产品品名,生产企业,等级,规格牌号) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10)";
+                                        OptionData.ExSQL(sql2, dataTable.Rows[counter_to]["产品编号"].ToString().Replace(" ", ""), dataTable.Rows[counter_to]["产品描述"].ToString().Replace(" ", ""), dataTable.Rows[counter_to]["月份"].ToString().Replace(" ", ""), array2[i].ToString(), Convert.ToDouble(dataTable.Rows[counter_to][array2[i].ToString()].ToString()), dataTable.Rows[counter_to]["产品大类"].ToString().Replace(" ", ""), dataTable.Rows[counter_to]["产品中类"].ToString().Replace(" ", ""), product_pinming, chanpin_qiye, chanpin_dengji, chanpin_guigepaihao);
                                     }
                                 }
                             }
@@ -283,29 +226,8 @@ namespace zentedor.功能窗体
                         text = dataTable.DefaultView[0]["属性"].ToString();
                     }
                     // The sales region is always written as 东北, whatever the source rows hold.
-                    this.str = string.Concat(new string[]
-                    {
-                        "insert into 基础表_流通费用_统计产品_产品编码(销售大区,产品编码,生产企业,产品品名,等级,产品大类,产品中类,规格牌号,属性,名称) values( '东北', '",
-                        EscapeSql(table.Rows[i]["产品编码"].ToString().Replace(" ", "")),
-                        "','",
-                        EscapeSql(table.Rows[i]["生产企业"].ToString().Replace(" ", "")),
-                        "','",
-                        EscapeSql(table.Rows[i]["产品品名"].ToString().Replace(" ", "")),
-                        "', '",
-                        EscapeSql(table.Rows[i]["等级"].ToString().Replace(" ", "")),
-                        "', '",
-                        EscapeSql(table.Rows[i]["产品大类"].ToString().Replace(" ", "")),
-                        "','",
-                        EscapeSql(table.Rows[i]["产品中类"].ToString().Replace(" ", "")),
-                        "', '",
-                        EscapeSql(table.Rows[i]["规格牌号"].ToString().Replace(" ", "")),
-                        "','",
-                        EscapeSql(text),
-                        "','",
-                        EscapeSql(text2),
-                        "')"
-                    });
-                    this.OptionData.ExSQL(this.str);
+                    this.str = "insert into 基础表_流通费用_统计产品_产品编码(销售大区,产品编码,生产企业,产品品名,等级,产品大类,产品中类,规格牌号,属性,名称) values( '东北', @p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8)";
+                    this.OptionData.ExSQL(this.str, table.Rows[i]["产品编码"].ToString().Replace(" ", ""), table.Rows[i]["生产企业"].ToString().Replace(" ", ""), table.Rows[i]["产品品名"].ToString().Replace(" ", ""), table.Rows[i]["等级"].ToString().Replace(" ", ""), table.Rows[i]["产品大类"].ToString().Replace(" ", ""), table.Rows[i]["产品中类"].ToString().Replace(" ", ""), table.Rows[i]["规格牌号"].ToString().Replace(" ", ""), text, text2);
                 }
             }
             DataTable dataSource = OptionData.ExSQLDataSet("select * from 基础表_流通费用_统计产品_产品编码 ", "基础表_流通费用_统计产品_产品编码").Tables[0];
