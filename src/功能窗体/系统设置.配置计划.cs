@@ -8,8 +8,8 @@ namespace zentedor.功能窗体
     public partial class 系统设置 : Form
     {
         /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal or a DataView
-        /// RowFilter literal. Null becomes an empty string.
+        /// Doubles single quotes so a value can sit inside a DataView RowFilter literal (the SQL
+        /// takes its values as parameters). Null becomes an empty string.
         /// </summary>
         private static string EscapeSql(string value)
         {
