@@ -56,7 +56,7 @@ namespace zentedor.myclass
 
         public string ExSQLExecute(string SQLStr)
         {
-            string strRes = "0";
+            string strRes = "";
             try
             {
                 using (MySqlConnection conn = new MySqlConnection(ConStr))
